@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class Crane : MonoBehaviour
+{
+    public Transform CarryPoint;
+    public GameObject CarryObject;
+}

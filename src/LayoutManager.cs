@@ -1,0 +1,16 @@
+using GalvaTra;
+using GalvaTra;
+using KGame.Resource;
+using UnityEngine.UI;
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+/// <summary>
+/// Holds no fields or behaviour beyond MonoBehaviour itself.
+/// </summary>
+public class LayoutManager : MonoBehaviour
+{
+	public LayoutManager()
+	{
+	}
+}

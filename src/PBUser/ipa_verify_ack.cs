@@ -1,0 +1,41 @@
+using System;
+using ProtoBuf;
+using System.ComponentModel;
+namespace PBUser
+{
+    /// <summary>
+    /// Verification reply. It echoes the receipt in field 2 and carries the result in field 1.
+    /// </summary>
+    [Serializable, ProtoContract(Name = @"ipa_verify_ack")]
+public class ipa_verify_ack : IExtensible
+{
+
+    private string _receipt = "";
+
+    private global::ProtoBuf.IExtension extensionObject;
+    /// <summary>
+    /// A missing ret decodes as er_system, so a reply without one is never read as success.
+    /// </summary>
+    private PBRetCode.ret_code _ret = PBRetCode.ret_code.er_system;
+
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"ret", DataFormat = DataFormat.TwosComplement)]
+    [DefaultValue(PBRetCode.ret_code.er_system)]
+    public PBRetCode.ret_code ret
+    {
+        get { return _ret; }
+        set { _ret = value; }
+    }
+
+    
+    [ProtoMember(2, IsRequired = false, Name=@"receipt", DataFormat = DataFormat.Default)]
+    [DefaultValue("")]
+    public string receipt
+    {
+        get { return _receipt; }
+        set { _receipt = value; }
+    }
+
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+    { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+}
+}

@@ -1,0 +1,7 @@
+namespace ProtoBuf.Meta
+{
+    /// <summary>
+    /// Event handler for obtaining type namings
+    /// </summary>
+    public delegate void TypeFormatEventHandler(object sender, TypeFormatEventArgs args);
+}

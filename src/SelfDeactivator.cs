@@ -1,0 +1,20 @@
+using UnityEngine;
+using System.Collections;
+using GalvaTra;
+public class SelfDeactivator : MonoBehaviour {
+    public bool useObjectPool = true;
+
+    /// <summary>
+    /// in seconds
+    /// </summary>
+    public float duration = 1;
+
+    void OnEnable() {
+        StartCoroutine(DeactivateRoutine());
+    }
+
+    IEnumerator DeactivateRoutine() {
+        yield return new WaitForSeconds(this.duration);
+        Destroy(gameObject);
+    }
+}
