@@ -1,6 +1,4 @@
-using com.game;
 using UnityEngine;
-using DataTable;
 using UnityEngine.SceneManagement;
 using GalvaTra;
 

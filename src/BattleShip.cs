@@ -4,7 +4,6 @@ using System.Collections;
 using UnityEngine;
 using GalvaTra;
 using DG.Tweening;
-using XEngineActor;
 
 public class BattleShip : DamageUnit, AnimationEventHandler
 {

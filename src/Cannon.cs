@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using DG.Tweening;
 using UnityEngine;
 using GalvaTra;
-using help;
 using PBCommon;
 using skill;
 

@@ -11,7 +11,6 @@ using worldmap;
 using translate;
 using item;
 using task;
-using Framework;
 using GalvaTra;
 using notice;
 using ProtoBuf;

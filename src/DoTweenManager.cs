@@ -1,7 +1,6 @@
 using UnityEngine;
 using GalvaTra;
 
-using Framework;
 using DG.Tweening;
 using DG.Tweening.Plugins.Options;
 

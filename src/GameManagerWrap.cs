@@ -1,9 +1,6 @@
 using System;
 using System.Net.Sockets;
 using GalvaTra;
-using GalvaTra.Msg;
-using XLuaFramework;
-using XGameLogic;
 using XGameCommon;
 using System.Collections;
 using System.Collections.Generic;

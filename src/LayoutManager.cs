@@ -1,6 +1,5 @@
 using GalvaTra;
 using GalvaTra;
-using KGame.Resource;
 using UnityEngine.UI;
 using UnityEngine;
 using UnityEngine.EventSystems;

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Security;
 using System.IO;
-using XGameLogic;
 
 public class ResourcesManager : GalvaTra.UnityAllSceneSingleton<ResourcesManager>
 {

@@ -1,6 +1,3 @@
-using com.game.module.core;
-using com.game.utils;
-using SG;
 using UnityEngine;
 using GalvaTra;
 

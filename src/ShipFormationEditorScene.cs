@@ -1,11 +1,8 @@
 using System;
 using PBBattleShip;
-using com.u3d.bases.debug;
 using GalvaTra;
 using Object = UnityEngine.Object;
 using UnityEngine;
-using com.game.sound;
-using com.game.module.effect;
 using PBCommon;
 using PBMap;
 using battleship;

@@ -1,6 +1,3 @@
-using DataTable;
-using com.game;
-using com.game.Public.Message;
 using PBCommon;
 using PBItem;
 using PBTask;

@@ -6,7 +6,6 @@ using GalvaTra;
 using PBCommon;
 using PBMap;
 using ProtoBuf;
-using az.iOS.Analytics;
 
 public class WorldMapBlock : WorldMapItem
 {

@@ -1,4 +1,3 @@
-using com.game.module.map;
 using GalvaTra;
 
 public class WorldMapCell : WorldMapItem

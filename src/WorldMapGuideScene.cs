@@ -1,16 +1,12 @@
-using com.game.module.map;
 using PBCommon;
 using PBMap;
 using System.IO;
 using UnityEngine;
-using XUI;
-using com.game.utils;
 using GalvaTra;
 using ProtoBuf;
 using PBBattleShip;
 using PBFight;
 using PBReplay;
-using GalvaTra.Logic;
 
 
 public class WorldMapGuideScene : WorldMapScene
