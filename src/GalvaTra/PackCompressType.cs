@@ -6,7 +6,7 @@ namespace GalvaTra
 	public enum PackCompressType
 	{
 		PCT_None,
-		PCT_LZMA,
-		PCT_ZLIB
+		LZMA,
+		ZLIB
 	}
 }
