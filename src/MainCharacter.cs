@@ -831,7 +831,7 @@ using PBFrameFlag;
          uint[] plane_list = new uint[] { 101, 201, 301, 401 };
          for (int i = 0; i < 4; i++)
          {
-             battleship.plane_base_item base_item = DataManager.plane_base[DataManager.LevelID2BaseID(plane_list[i])];
+             plane.base_item base_item = DataManager.plane_base[DataManager.LevelID2BaseID(plane_list[i])];
              uint max_num = base_item.max_show_num;
              PBAttack.plane_stand_item item = new PBAttack.plane_stand_item();
              item.plane_stand_level_id = 1;

@@ -22,6 +22,7 @@ namespace PBRetCode
     /// </summary>
     [global::ProtoBuf.ProtoEnum(Name=@"er_none", Value=0)]
     er_none = 0,
+    ok = 0,
     
     [global::ProtoBuf.ProtoEnum(Name=@"er_data", Value=1)]
     er_data = 1,

@@ -1,0 +1,18 @@
+// PBFight.port_fight_ack: the server accepts a port fight.
+using System;
+using ProtoBuf;
+namespace PBFight
+{
+	[Serializable]
+	[ProtoContract(Name=@"port_fight_ack")]
+	public class port_fight_ack : IExtensible
+	{
+		private PBRetCode.ret_code _ret = PBRetCode.ret_code.er_system;
+		[ProtoMember(1, IsRequired = false, Name=@"ret", DataFormat = DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(PBRetCode.ret_code.er_system)]
+		public PBRetCode.ret_code ret { get { return _ret; } set { _ret = value; } }
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}
