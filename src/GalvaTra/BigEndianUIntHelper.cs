@@ -82,27 +82,27 @@ namespace GalvaTra
 
         public static byte[] ToBytes(char num)
         {
-            return BitConverter.GetBytes(num).Reverse().ToArray();
+            return Enumerable.Reverse(BitConverter.GetBytes(num)).ToArray();
         }
 
         public static byte[] ToBytes(int num)
         {
-            return BitConverter.GetBytes(num).Reverse().ToArray();
+            return Enumerable.Reverse(BitConverter.GetBytes(num)).ToArray();
         }
 
         public static byte[] ToBytes(uint num)
         {
-            return BitConverter.GetBytes(num).Reverse().ToArray();
+            return Enumerable.Reverse(BitConverter.GetBytes(num)).ToArray();
         }
 
         public static byte[] ToBytes(short num)
         {
-            return BitConverter.GetBytes(num).Reverse().ToArray();
+            return Enumerable.Reverse(BitConverter.GetBytes(num)).ToArray();
         }
 
         public static byte[] ToBytes(ushort num)
         {
-            return BitConverter.GetBytes(num).Reverse().ToArray();
+            return Enumerable.Reverse(BitConverter.GetBytes(num)).ToArray();
         }
 
         public static byte[] ToBytes(string value, int size)

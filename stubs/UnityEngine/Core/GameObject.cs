@@ -10,7 +10,7 @@ namespace UnityEngine
 	{
 		internal readonly List<Component> m_Components = new List<Component>();
 		internal Transform m_Transform;
-		internal bool m_Self = true, m_Active = true, m_Keep, m_Dying;
+		internal bool m_Self = true, m_Active = true, m_Keep, m_Dying, m_Asset;
 
 		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
@@ -52,7 +52,7 @@ namespace UnityEngine
 		static void Collect(GameObject g, List<GameObject> list)
 		{
 			var p = g.m_Transform.m_Parent;
-			bool a = g.m_Self && !g.m_Dying && !g.m_Destroyed && (p == null || p.m_GameObject.m_Active);
+			bool a = g.m_Self && !g.m_Dying && !g.m_Destroyed && !g.m_Asset && (p == null || p.m_GameObject.m_Active);
 			if (a == g.m_Active) return;
 			g.m_Active = a;
 			list.Add(g);

@@ -15,6 +15,8 @@ namespace UnityEngine
 		internal List<Transform> m_Children = new List<Transform>();
 
 		internal Transform() { }
+		// A RectTransform keeps its anchored position when reparented with worldPositionStays false.
+		internal virtual System.Action KeepLayout() { return null; }
 		internal List<Transform> Siblings { get { return m_Parent != null ? m_Parent.m_Children : s_Roots; } }
 		internal void Attach(Transform p)
 		{
@@ -124,6 +126,7 @@ namespace UnityEngine
 				if (ReferenceEquals(a, this)) { Debug.LogError("Cannot set the parent of '" + name + "' to one of its own children"); return; }
 			Vector3 p = position, s = lossyScale;
 			Quaternion r = rotation;
+			var keepLayout = worldPositionStays ? null : KeepLayout();
 			Attach(parent);
 			if (worldPositionStays)
 			{
@@ -131,6 +134,7 @@ namespace UnityEngine
 				rotation = r;
 				m_Scale = parent == null ? s : Divide(s, parent.lossyScale);
 			}
+			keepLayout?.Invoke();
 			GameObject.Refresh(m_GameObject);
 		}
 		public Transform root { get { var t = this; while (t.m_Parent != null) t = t.m_Parent; return t; } }
