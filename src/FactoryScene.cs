@@ -208,7 +208,7 @@ public class FactoryScene : BattleScene
         uint levelupType = DataManager.battleship_model_levelup[levelupid].type;
         if (levelupType == 1)
         {
-            var nowAirID = GalvaTra.Singleton<GalvaTra.MainCharacter>.Instance.homeInfo.airship.shipInfo.id;
+            var nowAirID = Singleton<MainCharacter>.Instance.homeInfo.airship.shipInfo.id;
             PBCommon.airship_info shipInfo = null;
             // Only the carrier the player currently owns uses its real data; any other id gets a
             // blank record carrying just the id.
@@ -220,7 +220,7 @@ public class FactoryScene : BattleScene
             }
             else
             {
-                shipInfo = GalvaTra.Singleton<GalvaTra.MainCharacter>.Instance.homeInfo.airship;
+                shipInfo = Singleton<MainCharacter>.Instance.homeInfo.airship;
             }
             // Position is cleared because the ship is shown at the viewer origin rather than at
             // its map position.
@@ -410,7 +410,7 @@ public class FactoryScene : BattleScene
         // uuid are stored either way.
         if (_uuid > 0)
         {
-            UnityAllSceneSingleton<SceneManager>.Instance.SetNextScene(GalvaTra.SceneID.Home);
+            UnityAllSceneSingleton<SceneManager>.Instance.SetNextScene(SceneID.Home);
         }
     }
 

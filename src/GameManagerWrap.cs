@@ -1,7 +1,6 @@
 using System;
 using System.Net.Sockets;
 using GalvaTra;
-using XGameCommon;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
@@ -1045,7 +1044,7 @@ public class GameManagerWrap
 		GameManager obj = (GameManager)LuaScriptMgr.GetUnityObjectSelf(L, 1, "GameManager");
 		// The index or id is truncated from the Lua number, so 2.6 looks up 2.
 		System.Int32 arg0 = (System.Int32)LuaScriptMgr.GetNumber(L, 2);
-		XGameCommon.ZoneInfo o = obj.GetZoneInfo(arg0);
+		ZoneInfo o = obj.GetZoneInfo(arg0);
 		// PushObject passes the ZoneInfo to Lua as a reference. If the lookup returns null, Lua
 		// receives nil.
 		LuaScriptMgr.PushObject(L, o);
@@ -1060,7 +1059,7 @@ public class GameManagerWrap
 		// The id is truncated the same way as in GetZoneInfo, and a null result reaches Lua as
 		// nil.
 		System.Int32 arg0 = (System.Int32)LuaScriptMgr.GetNumber(L, 2);
-		XGameCommon.ServerData o = obj.GetServerInfo(arg0);
+		ServerData o = obj.GetServerInfo(arg0);
 		LuaScriptMgr.PushObject(L, o);
 		return 1;
 	}
@@ -1137,7 +1136,7 @@ public class GameManagerWrap
 		GameManager obj = (GameManager)LuaScriptMgr.GetUnityObjectSelf(L, 1, "GameManager");
 		// The enum value is pushed through the generic Push overload. Lua gets whatever that
 		// overload produces for enums, and SetGameState expects the same form back.
-		XGameCommon.GameState o = obj.GetGameState();
+		GameState o = obj.GetGameState();
 		LuaScriptMgr.Push(L, o);
 		return 1;
 	}
@@ -1158,7 +1157,7 @@ public class GameManagerWrap
 		GameManager obj = (GameManager)LuaScriptMgr.GetUnityObjectSelf(L, 1, "GameManager");
 		// The state must be a boxed GameState object, such as one returned by GetGameState.
 		// Whether a plain Lua number is accepted depends on GetNetObject.
-		XGameCommon.GameState arg0 = (XGameCommon.GameState)LuaScriptMgr.GetNetObject(L, 2, typeof(XGameCommon.GameState));
+		GameState arg0 = (GameState)LuaScriptMgr.GetNetObject(L, 2, typeof(GameState));
 		obj.SetGameState(arg0);
 		return 0;
 	}

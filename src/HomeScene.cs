@@ -36,6 +36,13 @@ public class HomeScene : ShipFormationEditorScene
     {
     }
 
+    SceneManager sceneMgr { get { return SceneManager.Instance; } }
+    GameManager gameMgr { get { return GameManager.Instance; } }
+    ResourcesManager resMgr { get { return ResourcesManager.Instance; } }
+    MaterialManager matMgr { get { return MaterialManager.Instance; } }
+    MapManager mapManager { get { return MapManager.Instance; } }
+    MainCharacter mainCharacter { get { return MainCharacter.Instance; } }
+
     private uint _curFmtId = 0;
 
     public uint CurFmtId { get { return _curFmtId; } }
