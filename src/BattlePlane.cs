@@ -605,7 +605,7 @@ public class BattlePlane : DamageUnit,SkillSystem.ISkillSystem,
         }
     }
     #region 技能
-    public void CastMagic(global::SkillSystem.SkillContext sc)
+    public void CastMagic(SkillContext sc)
     {
     }
     protected override void SetAniSpeed(float speed)

@@ -8,7 +8,7 @@ public class BattleScene : SceneBase
 {
     protected PBCommon.home_info _homeInfo;
 
-    protected ShipStatusSelected _shipstatus_selected = null;
+    protected ShipStatusSelected _shipstatus_selected = ShipStatusSelected.home;
 
     protected Transform _shipLayer;
     protected Transform _mapLayer;

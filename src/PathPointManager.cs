@@ -9,6 +9,8 @@ using GalvaTra;
 /// </summary>
 public class PathPointManager  : UnityAllSceneSingleton<PathPointManager>
 {
+    public enum PathType { Line, LineProjectile, Circle, Ellipse, Projectile }
+
     private List<Vector3> m_pathPoints = new List<Vector3>();
     private Dictionary<GameObject, GameObject> m_pathOwnerObjs = new Dictionary<GameObject, GameObject>();
     /// <summary>

@@ -1,0 +1,7 @@
+/// <summary>
+/// Receives UnitTimeCallBack's single time-out.
+/// </summary>
+public interface TimeEventHandler
+{
+    void OnTimeEnd();
+}
