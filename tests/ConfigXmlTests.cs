@@ -3,22 +3,8 @@ using System.Text;
 using GalvaTra;
 using Xunit;
 
-public class CodecTests
+public class ConfigXmlTests
 {
-    // Packet bodies and the server's version file are LZMA: 5 property bytes, 8-byte length, stream.
-    [Fact]
-    public void LzmaFramedDataRoundTripsAtAnOffset()
-    {
-        byte[] data = Encoding.UTF8.GetBytes(new string('x', 3000) + "end");
-        byte[] framed = LZMAUtility.CompressToStream(data);
-        Assert.Equal(new byte[] { 0x5D, 0, 0, 0x40, 0 }, new System.ArraySegment<byte>(framed, 0, 5));
-        Assert.Equal(data.Length, System.BitConverter.ToInt64(framed, 5));
-
-        byte[] packet = new byte[6 + framed.Length];
-        framed.CopyTo(packet, 6);
-        Assert.Equal(data, LZMAUtility.DecompressToStream(packet, packet.Length, 6));
-    }
-
     // Every XML config is read through MiniXmlParser into SecurityElement trees.
     [Fact]
     public void MiniXmlParserReadsAttributesTextAndChildren()
