@@ -15,10 +15,15 @@ namespace UnityEngine
 		string m_Error;
 		HttpWebRequest m_Request;
 
+		// Host API, not Unity API (a device's network setting): a URL that starts with a key is fetched from its value instead.
+		public static readonly Dictionary<string, string> Redirects = new Dictionary<string, string>();
+
 		public WWW(string url) : this(url, (WWWForm)null) { }
 		public WWW(string url, WWWForm form)
 		{
 			this.url = url;
+			foreach (var r in Redirects)
+				if (url.StartsWith(r.Key, StringComparison.OrdinalIgnoreCase)) { url = r.Value + url.Substring(r.Key.Length); break; }
 			if (url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
 			{
 				try { m_Request = (HttpWebRequest)WebRequest.Create(url); }
