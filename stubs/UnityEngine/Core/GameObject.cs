@@ -94,7 +94,8 @@ namespace UnityEngine
 			t.m_Pos = old.m_Pos; t.m_Rot = old.m_Rot; t.m_Scale = old.m_Scale;
 			t.m_Parent = old.m_Parent; t.m_Children = old.m_Children;
 			var sib = old.Siblings;
-			sib[sib.IndexOf(old)] = t;
+			int i = sib.IndexOf(old);
+			if (i >= 0) sib[i] = t; // a prefab asset's root is in no sibling list
 			foreach (var ch in t.m_Children) ch.m_Parent = t;
 			m_Components[0] = m_Transform = t;
 			old.MarkDestroyed();

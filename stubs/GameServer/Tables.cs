@@ -1,0 +1,104 @@
+// Stand-in for the game's server (not rebuilt): the ships, planes and world-map objects it hands out, from the game's data tables.
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using PBCommon;
+using PBMap;
+
+namespace LocalServer
+{
+    public class WorldObject
+    {
+        public uint Id;
+        public object_type Type;
+        public vector2 Pos;
+        public string Key;   // island_point id (islands and ports)
+        public uint CfgId;   // island_point_base id, or sea_point id for resources
+    }
+
+    public class Tables
+    {
+        public uint AirshipId = 101, CarryNum = 2, PlaneId;
+        public List<uint> StartShips = new List<uint> { 201, 301, 401 };
+        public readonly List<WorldObject> World = new List<WorldObject>();
+        public readonly vector2 Spawn = new vector2 { x = 42, y = 42 };
+        readonly HashSet<uint> shipLevels, planeLevels;
+
+        public Tables(string content)
+        {
+            var ships = Load<battleship.tb>(content, "battleship");
+            if (ships != null && ships.model_levelup.Count > 0)
+            {
+                var baseType = new Dictionary<uint, uint>();
+                ships.ship_base.ForEach(b => baseType[b.id] = b.type);
+                shipLevels = new HashSet<uint>(ships.model_levelup.Select(r => r.id));
+                // The lowest level of each ship model; type 1 (ShipType.AircraftCarrier) is the airship.
+                var firsts = ships.model_levelup.GroupBy(r => r.shipid).Select(g => g.OrderBy(r => r.level).ThenBy(r => r.id).First()).OrderBy(r => r.id).ToList();
+                var carrier = firsts.FirstOrDefault(r => baseType.TryGetValue(r.shipid, out uint t) && t == 1) ?? firsts[0];
+                AirshipId = carrier.id;
+                CarryNum = carrier.carry_num;
+                StartShips = firsts.Where(r => r != carrier).Take(4).Select(r => r.id).ToList();
+            }
+            var planes = Load<plane.tb>(content, "plane");
+            if (planes != null && planes.levelup.Count > 0)
+            {
+                planeLevels = new HashSet<uint>(planes.levelup.Select(r => r.id));
+                PlaneId = planeLevels.Min();
+            }
+            var map = Load<worldmap.tb>(content, "worldmap");
+            if (map != null)
+            {
+                var ports = new HashSet<uint>(map.island_point_base.Where(b => b.port_id != 0).Select(b => b.id));
+                foreach (var ip in map.island_point)
+                    Add(ports.Contains(ip.index) ? object_type.ot_port : object_type.ot_island, ip.id, ip.index);
+                foreach (var sp in map.sea_point)
+                    Add(object_type.ot_seares, null, sp.id);
+            }
+            else
+            {
+                Add(object_type.ot_island, "1", 1);
+                Add(object_type.ot_island, "2", 2);
+                Add(object_type.ot_seares, null, 1001);
+                Add(object_type.ot_seares, null, 1002);
+            }
+        }
+
+        static T Load<T>(string content, string name) where T : class
+        {
+            string path = content == null ? null : Path.Combine(content, "data/datatable.xab");
+            if (path == null || !File.Exists(path))
+            {
+                GameServer.Log("table " + name + ": " + (path == null ? "no content folder" : path + " not found") + ", using the built-in choice");
+                return null;
+            }
+            using (var zip = new ZipArchive(File.OpenRead(path)))
+            using (var stream = zip.GetEntry("assets/standaloneresources/data/datatable/" + name + ".bytes").Open())
+                return (T)ProtoBuf.Meta.RuntimeTypeModel.Default.Deserialize(stream, null, typeof(T));
+        }
+
+        // Objects sit on a lattice around the spawn point (the tables hold no positions); its rows miss the spawn row.
+        void Add(object_type type, string key, uint cfgId)
+        {
+            int k = World.Count;
+            var pos = new vector2 { x = Spawn.x - 20 + k % 9 * 5, y = Spawn.y - 12 + k / 9 * 5 };
+            World.Add(new WorldObject { Id = (uint)(100 + k), Type = type, Pos = pos, Key = key ?? "", CfgId = cfgId });
+        }
+
+        public bool ShipExists(uint id) => shipLevels?.Contains(id) ?? id % 100 <= 10;
+        public bool PlaneExists(uint id) => planeLevels?.Contains(id) ?? false;
+
+        // A new player's (or an NPC target's) fleet: the airship with its hangars, and one ship of each other model.
+        public home_info NewHome()
+        {
+            var home = new home_info { airship = new airship_info { shipInfo = new ship_info { uuid = 1, id = AirshipId } } };
+            for (uint i = 1; i <= CarryNum; i++)
+                home.airship.hangars.Add(new hangar_info { uuid = i, planeId = PlaneId, num = PlaneId == 0 ? 0u : 2u });
+            if (PlaneId != 0)
+                home.airship.unlockPlanes.Add(new unlockPlaneInfo { planeId = PlaneId, isUse = true });
+            for (int i = 0; i < StartShips.Count; i++)
+                home.ships.Add(new ship_info { uuid = (uint)(i + 2), id = StartShips[i] });
+            return home;
+        }
+    }
+}
