@@ -29,14 +29,25 @@ public static class Program
 				settings[line.Substring(0, eq).Trim()] = line.Substring(eq + 1).Trim();
 		}
 
-		// The app's content (the APK's assets folder) and the writable folder.
-		Application.dataPath = Path.Combine(dir, "Content");
-		Application.persistentDataPath = Path.GetFullPath(Path.Combine(dir, settings.TryGetValue("persistent", out string p) ? p : "Persistent"));
+		Start(Path.Combine(dir, "Content"), Path.Combine(dir, settings.TryGetValue("persistent", out string p) ? p : "Persistent"),
+			settings.TryGetValue("portal", out string portal) ? portal : null);
+
+		new Thread(() => { string l; while ((l = Console.ReadLine()) != null) s_Lines.Enqueue(l); }) { IsBackground = true }.Start();
+		PlayerLoop.Run(FeedInput);
+		return 0;
+	}
+
+	// What the player does before the first frame: the app's content (the APK's assets folder), the writable folder, the
+	// screen, the device's network setting, the scenes, and the load of the first scene.
+	public static void Start(string content, string persistent, string portal)
+	{
+		Application.dataPath = content;
+		Application.persistentDataPath = Path.GetFullPath(persistent);
 		Directory.CreateDirectory(Application.persistentDataPath);
 		Screen.width = 1136;
 		Screen.height = 640;
 		// The device's network setting: the game's fixed portal address is served by the configured one.
-		if (settings.TryGetValue("portal", out string portal))
+		if (portal != null)
 			WWW.Redirects[ConstTable.PortalURL()] = portal;
 
 		// Engine scenes are not written: each scene the game loads by name is its root object, a SceneRoot with the scene's
@@ -46,10 +57,6 @@ public static class Program
 			PlayerLoop.SceneBuilders[id.ToString()] = () => new GameObject("SceneRoot").AddComponent<SceneRoot>().CurrentSceneID = id;
 		PlayerLoop.SceneBuilders[SceneID.Initialize.ToString()] = () => new GameObject("Initialize").AddComponent<Initialize>();
 		Application.LoadLevel(SceneID.Initialize.ToString());
-
-		new Thread(() => { string l; while ((l = Console.ReadLine()) != null) s_Lines.Enqueue(l); }) { IsBackground = true }.Start();
-		PlayerLoop.Run(FeedInput);
-		return 0;
 	}
 
 	// One input step per frame; a line becomes its steps when the ones before it are done.
@@ -134,7 +141,7 @@ public static class Program
 	}
 
 	// The centre of a UI object's rect on the screen.
-	static Vector2? ScreenPoint(string name)
+	public static Vector2? ScreenPoint(string name)
 	{
 		GameObject go = GameObject.Find(name);
 		RectTransform rt = go != null ? go.transform as RectTransform : null;

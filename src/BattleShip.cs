@@ -1307,9 +1307,9 @@ public class BattleShip : DamageUnit, AnimationEventHandler
 
     public override uint GetDefence()
     {
-        // Flat defense is added before the percentage bonus. For example, (20 + 5) * (1 + 0.2) =
+        // Flat defense is added before the percentage bonus. For example, (20 + 5) * (1 + 20 * 0.01) =
         // 30.
-        return (uint)((_modelLevelupData.def + Defense) * (1 + AddDefensePer));
+        return (uint)((_modelLevelupData.def + Defense) * (1 + AddDefensePer * 0.01f));
     }
 
     public override uint GetEnegryReward()

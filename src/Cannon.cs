@@ -978,7 +978,7 @@ public class Cannon : DamageUnit, ISkillSystem, INormlSkillSystem
     {
         // Flat bonus is added before the percent multiplier, and the result is truncated to an
         // integer.
-        return (uint)((_levelData.def + Defense) * (1 + AddDefensePer));
+        return (uint)((_levelData.def + Defense) * (1 + AddDefensePer * 0.01f));
     }
 
     public override uint GetEnegryReward()

@@ -137,12 +137,11 @@ namespace GalvaTra
 
         /// <summary>
         /// dir turned about the world up axis by angle degrees (clockwise seen from above when
-        /// clockwise); dir is set to the result too.
+        /// clockwise); dir itself is left as it is (callers that turn it assign the result).
         /// </summary>
         public static Vector3 HorizRotate(ref Vector3 dir, float angle, bool clockwise)
         {
-            dir = Quaternion.Euler(0, clockwise ? angle : -angle, 0) * dir;
-            return dir;
+            return Quaternion.Euler(0, clockwise ? angle : -angle, 0) * dir;
         }
 
         /// <summary>

@@ -194,10 +194,11 @@ namespace LocalServer
             {
                 Send(new PBLogin.validation_ack { ret = Ret.ok });
                 Send(player.Info);
-                Send(player.Home);
+                // The formations go before the home: the game looks the used formation up in the home it has.
                 var formations = new PBShip.fmt_infos_ack { usedFmtId = player.UsedFmtId };
                 formations.setInfos.AddRange(player.Formations);
                 Send(formations);
+                Send(player.Home);
                 Send(new PBFrameFlag.frame_flags_ack());
                 Send(new PBItem.itemInfo_bc_ack());
                 Send(new PBLogin.validation_end());

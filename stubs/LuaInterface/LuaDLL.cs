@@ -73,7 +73,8 @@ namespace LuaInterface
 		[DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] internal static extern int luaL_newmetatable(IntPtr L, string tname);
 
 		internal static void lua_pop(IntPtr L, int n) { lua_settop(L, -n - 1); }
-		internal static void lua_pushstring(IntPtr L, string s) { byte[] b = Encoding.UTF8.GetBytes(s); lua_pushlstring(L, b, (UIntPtr)b.Length); }
+		// As C's lua_pushstring, the string ends at its first NUL (e.g. the NUL-padded class name LuaCommandHandler passes).
+		internal static void lua_pushstring(IntPtr L, string s) { int z = s.IndexOf('\0'); byte[] b = Encoding.UTF8.GetBytes(z < 0 ? s : s.Remove(z)); lua_pushlstring(L, b, (UIntPtr)b.Length); }
 		internal static void lua_pushbytes(IntPtr L, byte[] b) { lua_pushlstring(L, b ?? new byte[0], (UIntPtr)(b == null ? 0 : b.Length)); }
 
 		// Raw bytes of the string or number at index (a number is converted on a copy, not in place).

@@ -1,0 +1,67 @@
+using System.IO;
+using System.IO.Compression;
+using GalvaTra;
+using LuaInterface;
+using UnityEngine;
+
+// Starts the game's managers as Initialize.Awake does (SceneManager, then GameManager and its OnInit),
+// on a fresh player loop, with empty writable and app folders; Main.lua, when given, is packed into the
+// scripts bundle the game's loader reads and run as ResourcesManager does.
+static class GameHost
+{
+    public static readonly string Root = Path.Combine(Path.GetTempPath(), "game-tests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
+
+    public static void Start(string mainLua = null)
+    {
+        Reset();
+        Application.dataPath = Path.Combine(Root, "app");
+        Directory.CreateDirectory(Application.persistentDataPath);
+        if (mainLua != null)
+            Bundle("scripts.xab", "scripts.asset", "ScriptAsset\nscripts[0].path = Main.lua\nscripts[0].data = @main.lua", "main.lua", mainLua);
+        SceneManager.Create();
+        GameManager.Create();
+        if (mainLua != null)
+            LuaScriptMgr.Instance.DoFile("Main.lua");
+    }
+
+    // Clears what an earlier test left and starts a fresh player loop over an empty writable folder.
+    public static void Reset()
+    {
+        // What an earlier test left: terminated as ReInit does (heap singletons too, if only the scene was reset).
+        if (GameManager.Instance != null) GameManager.Instance.Terminate();
+        if (MainCharacter.Instance != null) MainCharacter.Instance.Terminate();
+        if (ProtoCommandDispatcher.Instance != null) ProtoCommandDispatcher.Instance.Terminate();
+        if (Singleton<SystemSettings>.Instance != null) Singleton<SystemSettings>.Instance.Terminate();
+        PlayerLoop.Reset();
+        if (Directory.Exists(Root))
+            Directory.Delete(Root, true);
+        Application.persistentDataPath = Path.Combine(Root, "persistent");
+    }
+
+    // A bundle in the writable folder: pairs of entry name and text.
+    public static void Bundle(string name, params string[] entries)
+    {
+        string dir = Path.Combine(Root, "bundle-" + name);
+        for (int i = 0; i < entries.Length; i += 2)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(dir, entries[i])));
+            File.WriteAllText(Path.Combine(dir, entries[i]), entries[i + 1]);
+        }
+        ZipFile.CreateFromDirectory(dir, Writable(name));
+    }
+
+    // A data table file as DataManager reads it: Data/DataTable/<name>.bytes, protobuf.
+    public static void Table(string name, object tb)
+    {
+        using (FileStream fs = File.Create(Writable("Data/DataTable/" + name + ".bytes")))
+            ProtoBuf.Serializer.NonGeneric.Serialize(fs, tb);
+    }
+
+    // The writable file the game reads before any bundle (ResourcesManager.GetFileData).
+    public static string Writable(string path)
+    {
+        string full = Path.Combine(Application.persistentDataPath, path);
+        Directory.CreateDirectory(Path.GetDirectoryName(full));
+        return full;
+    }
+}

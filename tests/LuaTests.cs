@@ -1,0 +1,107 @@
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+public class LuaTests
+{
+    const string Main = @"
+import('GalvaTra.StringParser')
+function SetProgress(n) g_SceneManager:UpdateLoadingState(n, 100) end
+function Faults()
+    local ok1, e1 = pcall(GalvaTra.StringParser.ParseIntArray, '1,x', 44)
+    local ok2, e2 = pcall(function() g_SceneManager:UpdateLoadingState(1) end)
+    return ok1, e1, ok2, e2, GalvaTra.StringParser.WordCount('ab')
+end
+function Unprotected() return GalvaTra.StringParser.ParseIntArray('x', 44) end
+function SetHome()
+    import('SceneID')
+    g_SceneManager.CurrSceneID = SceneID.Home
+    return g_SceneManager.CurrSceneID == SceneID.Home
+end
+function Reparent()
+    local t = g_SoundManager.transform
+    t:SetParent(g_GameManager.transform)
+    g_SoundManager.gameObject:SetActive(false)
+    return t.parent.gameObject.name
+end
+Enum = { RingID = { Fire = 4 } }
+function OnRequestGuide(guide)
+    guide.delayTime = 5
+end
+";
+
+    // Job: C# calls a Lua global through LuaBridge (script read by the game's loader from the scripts
+    // bundle), and Lua calls a bound method of a game class through its wrap (SceneManagerWrap).
+    [Fact]
+    public void LuaBridgeCallReachesABoundGameMethod()
+    {
+        GameHost.Start(Main);
+        LuaBridge.Invoke("SetProgress", 40);
+        Assert.Equal(40, SceneManager.Instance.GetLoadingProcess());
+    }
+
+    // The wraps' error rule: a C# exception and a luaL_error in a bound function become Lua errors a
+    // pcall catches, with their messages, and the state keeps working; an error no pcall catches is
+    // logged, not thrown to C#, and so is a call of a global Main.lua lacks.
+    [Fact]
+    public void ErrorsInBoundFunctionsAreCaughtByPcall()
+    {
+        GameHost.Start(Main);
+        object[] r = LuaScriptMgr.Instance.CallLuaFunction("Faults");
+        Assert.Equal(false, r[0]);
+        Assert.Contains("FormatException", (string)r[1]);
+        Assert.Equal(false, r[2]);
+        Assert.Contains("no overload for method takes '2' arguments", (string)r[3]);
+        Assert.Equal(2.0, r[4]);
+        Assert.Null(LuaScriptMgr.Instance.CallLuaFunction("Unprotected"));
+        Assert.Null(LuaScriptMgr.Instance.CallLuaFunction("NoSuchGlobal", 1));
+    }
+
+    // Added wraps: an enum read through SceneIDWrap and set through a wrapped property.
+    [Fact]
+    public void EnumFromAnAddedWrapSetsAGameProperty()
+    {
+        GameHost.Start(Main);
+        object[] r = LuaScriptMgr.Instance.CallLuaFunction("SetHome");
+        Assert.Equal(SceneID.Home, SceneManager.Instance.CurrSceneID);
+        Assert.Equal(true, r[0]);
+    }
+
+    // Added wraps: a game MonoBehaviour reaches transform and gameObject through the base-type chain
+    // (Component, Object, Transform and GameObject wraps).
+    [Fact]
+    public void GameComponentReachesTransformAndGameObjectThroughItsBases()
+    {
+        GameHost.Start(Main);
+        object[] r = LuaScriptMgr.Instance.CallLuaFunction("Reparent");
+        Assert.Same(GameManager.Instance.transform, SoundManager.Instance.transform.parent);
+        Assert.False(SoundManager.Instance.gameObject.activeSelf);
+        Assert.Equal("GameManager", r[0]);
+    }
+
+    // A C# object pushed to Lua gets its type bound on first use: a guide object handed to Lua's
+    // OnRequestGuide by the game, with no GuideObject wrap registered before.
+    [Fact]
+    public void ObjectPushedToLuaIsBoundOnFirstUse()
+    {
+        GameHost.Start(Main);
+        Assert.DoesNotContain("GuideObject", LuaBinder.wrapList);
+        GuideObject guide = new GameObject("guide").AddComponent<GuideObject>();
+        GuideObject.EnableGuide = true;
+        try
+        {
+            PlayerLoop.RunFrame();
+            PlayerLoop.RunFrame();
+        }
+        finally { GuideObject.EnableGuide = false; }
+        Assert.Equal(5f, guide.delayTime);
+    }
+
+    // C# reads ids from Lua's Enum table by dotted key (MagicRingManager, DamageUnit).
+    [Fact]
+    public void EnumTableIsReadByDottedKey()
+    {
+        GameHost.Start(Main);
+        Assert.Equal(4, new MagicRingManager().RingName2ID("Fire"));
+    }
+}

@@ -1,0 +1,75 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using LocalServer;
+using UnityEngine;
+using Xunit;
+
+public class StartTests : IDisposable
+{
+    GameServer server;
+
+    public void Dispose()
+    {
+        WWW.Redirects.Clear();
+        server?.Stop();
+    }
+
+    static bool Until(Func<bool> done)
+    {
+        Stopwatch clock = Stopwatch.StartNew();
+        while (!done() && clock.Elapsed.TotalSeconds < 30)
+        {
+            PlayerLoop.RunFrame();
+            Thread.Sleep(2);
+        }
+        return done();
+    }
+
+    // The content the player ships, as its build lays it out (player/bin/<configuration>/net48/Content).
+    static string PlayerContent()
+    {
+        DirectoryInfo bin = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+        DirectoryInfo root = bin;
+        while (!File.Exists(Path.Combine(root.FullName, "player", "player.csproj")))
+            root = root.Parent;
+        return Path.Combine(root.FullName, "player", "bin", bin.Parent.Name, "net48", "Content");
+    }
+
+    static int FreePort()
+    {
+        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        int port = ((IPEndPoint)l.LocalEndpoint).Port;
+        l.Stop();
+        return port;
+    }
+
+    // Job: a first run of the start, as the player does it with the shipped content and the server
+    // stand-in, copies the app's bundles, loads data and Lua, shows the licence and, once agreed,
+    // reaches the Login scene.
+    [Fact]
+    public void FirstRunReachesLoginAfterTheLicence()
+    {
+        GameHost.Reset();
+        string content = PlayerContent();
+        int http = FreePort();
+        server = new GameServer(http, 0, Path.Combine(content, "assets"), ConstTable.CurrentVersion);
+        server.Start();
+        Program.Start(content, Path.Combine(GameHost.Root, "persistent"), "http://127.0.0.1:" + http + "/");
+
+        Assert.True(Until(() => GameObject.Find("btnAgree") != null), "no licence page");
+        Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "data/datatable.xab")));
+        Vector2 agree = Program.ScreenPoint("btnAgree").Value;
+        Input.SetMouse(agree, true);
+        PlayerLoop.RunFrame();
+        Input.SetMouse(agree, false);
+
+        Assert.True(Until(() => SceneManager.Instance.CurrentScene is LoginScene), "no Login scene");
+        Assert.Equal(SceneID.Login, SceneManager.Instance.CurrSceneID);
+        Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, ConstTable.VersionFile)));
+    }
+}
