@@ -9,12 +9,6 @@ public class BattleTests
 {
     const uint GunLevel = 110101, GunSkill = 310101, ShellSkill = 410101, FlyOverSkill = 420101, HeroSkill = 510101, HitBuffer = 601, KillBuffer = 602, PlaneSkill = 710101;
 
-    static void Run(float seconds)
-    {
-        for (float t = 0; t < seconds; t += PlayerLoop.FrameDeltaTime)
-            PlayerLoop.RunFrame();
-    }
-
     static void Skill(uint levelId, uint magicId, skill.magic_item magic, uint damage = 200, uint targetType = 1, uint range = 0, float cd = 0, uint energy = 0, uint useType = 0)
     {
         uint baseId = DataManager.LevelID2BaseID(levelId);
@@ -129,11 +123,11 @@ public class BattleTests
         Cannon closeUp = AddCannon(new Vector3(2, 0, 20), LayerManager.SkillShip);
 
         Fire(scene, ShellSkill, new Vector3(0, 0, 20));
-        Run(1.9f);
+        GameHost.Frames(1.9f);
         Assert.Equal(1000, gun.HP);
         Assert.Single(scene.SceneFires);
 
-        Run(0.3f);
+        GameHost.Frames(0.3f);
         Assert.Equal(900, gun.HP);
         Assert.Equal(1000, closeUp.HP);
         Assert.Empty(scene.SceneFires);
@@ -150,7 +144,7 @@ public class BattleTests
         Cannon behind = AddCannon(new Vector3(0, 0, 30));
 
         Fire(scene, FlyOverSkill, new Vector3(0, 0, 10));
-        Run(3f);
+        GameHost.Frames(3f);
 
         Assert.Equal(900, gun.HP);
         Assert.Equal(1000, closeUp.HP);
@@ -171,13 +165,13 @@ public class BattleTests
         other.UnitTrigger[TriggerItemType.KillMainGun] = new List<UnitTriggerItem> { new UnitTriggerItem { targetType = TriggerTargetType.Self, bufferid = KillBuffer, level = 1 } };
 
         Hit(scene, gun, killer, 200);
-        Run(0.1f);
+        GameHost.Frames(0.1f);
         Assert.Equal(50, gun.HP);
         Assert.False(gun.IsDie);
 
         Hit(scene, gun, killer, 200);
         Hit(scene, gun, other, 200);
-        Run(0.2f);
+        GameHost.Frames(0.2f);
         Assert.Equal(0, gun.HP);
         Assert.True(gun.IsDie);
         Assert.True(gun.Remove);
@@ -197,7 +191,7 @@ public class BattleTests
 
         gun.TriggerSkillEffect((int)HitEffectType.buffer + "_" + HitBuffer + "_100", GunSkill);
         Hit(scene, gun, null, 200);
-        Run(0.1f);
+        GameHost.Frames(0.1f);
         Assert.True(gun.HasBuffer((int)HitBuffer));
         Assert.Equal(950, gun.HP);
 
@@ -209,7 +203,7 @@ public class BattleTests
         Assert.False(gun.HasBuffer((int)HitBuffer));
         Assert.Equal(0f, gun.DamageReduction);
         Hit(scene, gun, null, 200);
-        Run(0.1f);
+        GameHost.Frames(0.1f);
         Assert.Equal(850, gun.HP);
     }
 
@@ -223,7 +217,7 @@ public class BattleTests
 
         gun.TriggerSkillEffect((int)HitEffectType.buffer + "_" + HitBuffer + "_100", GunSkill);
         Hit(scene, gun, null, 220);
-        Run(0.1f);
+        GameHost.Frames(0.1f);
         Assert.Equal(900, gun.HP);
     }
 
@@ -243,9 +237,9 @@ public class BattleTests
         // What the focus camera's slide-in calls when it completes.
         fcs.UseSkill(HeroSkill);
         Assert.Equal(UseSkillError.CD, scene.TryUseSkill(HeroSkill, 0));
-        Run(9.8f);
+        GameHost.Frames(9.8f);
         Assert.Equal(UseSkillError.CD, fcs.GetUseSkillState(HeroSkill));
-        Run(0.3f);
+        GameHost.Frames(0.3f);
         Assert.Equal(UseSkillError.None, fcs.GetUseSkillState(HeroSkill));
     }
 
@@ -260,11 +254,11 @@ public class BattleTests
         GameObject icon = new GameObject("icon", typeof(RectTransform));
 
         DoTweenManager.Instance.FlyIcons(icon, gun, new Vector2(300, 400));
-        Run(1.6f);
+        GameHost.Frames(1.6f);
         Assert.True(icon != null);
         Assert.Equal(0u, scene.EnergyCount);
 
-        Run(0.2f);
+        GameHost.Frames(0.2f);
         Assert.True(icon == null);
         Assert.Equal(15u, scene.EnergyCount);
     }
@@ -305,7 +299,7 @@ public class BattleTests
         Transform formation = plane.transform.parent;
 
         plane.HorizSteer(Vector3.zero, new Vector3(0, 0, 10), 30f, 10f);
-        Run(0.5f);
+        GameHost.Frames(0.5f);
         Assert.True(Vector3.Distance(new Vector3(0, 0, 25), plane.transform.position) < 0.5f);
         Vector3 last = plane.transform.position;
         for (float t = 0.5f; t < 2.8f; t += PlayerLoop.FrameDeltaTime)
@@ -316,7 +310,7 @@ public class BattleTests
         }
         Assert.Equal(new Vector3(0, 0, 20), formation.position);
 
-        Run(0.5f);
+        GameHost.Frames(0.5f);
         Vector3 turnPoint = new Vector3(0, 0, 10) + Quaternion.Euler(0, 30, 0) * new Vector3(0, 0, 20);
         Assert.True(Vector3.Distance(turnPoint, formation.position) < 0.3f);
         Assert.Equal(Vector3.zero, plane.transform.localPosition);

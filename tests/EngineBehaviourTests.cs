@@ -3,12 +3,6 @@ using Xunit;
 
 public class EngineBehaviourTests
 {
-    static void Frames(float seconds)
-    {
-        for (float t = 0; t < seconds; t += PlayerLoop.FrameDeltaTime)
-            PlayerLoop.RunFrame();
-    }
-
     // DelayShow hides its object at Start and shows it again through Invoke by name, while inactive.
     [Fact]
     public void DelayShowHidesThenShowsAfterItsDelay()
@@ -18,9 +12,9 @@ public class EngineBehaviourTests
         go.AddComponent<DelayShow>().delayTime = 0.5f;
         PlayerLoop.RunFrame();
         Assert.False(go.activeSelf);
-        Frames(0.3f);
+        GameHost.Frames(0.3f);
         Assert.False(go.activeSelf);
-        Frames(0.3f);
+        GameHost.Frames(0.3f);
         Assert.True(go.activeSelf);
     }
 
@@ -31,9 +25,9 @@ public class EngineBehaviourTests
         PlayerLoop.Reset();
         GameObject go = new GameObject("effect");
         go.AddComponent<SelfDeactivator>();
-        Frames(0.9f);
+        GameHost.Frames(0.9f);
         Assert.True(go != null);
-        Frames(0.2f);
+        GameHost.Frames(0.2f);
         Assert.True(go == null);
         Assert.Null(GameObject.Find("effect"));
     }

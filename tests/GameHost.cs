@@ -1,7 +1,12 @@
+using System;
+using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using GalvaTra;
 using LuaInterface;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using UnityEngine;
 
 // Starts the game's managers as Initialize.Awake does (SceneManager, then GameManager and its OnInit),
@@ -63,5 +68,35 @@ static class GameHost
         string full = Path.Combine(Application.persistentDataPath, path);
         Directory.CreateDirectory(Path.GetDirectoryName(full));
         return full;
+    }
+
+    // Runs frames for the given seconds of game time.
+    public static void Frames(float seconds)
+    {
+        for (float t = 0; t < seconds; t += PlayerLoop.FrameDeltaTime)
+            PlayerLoop.RunFrame();
+    }
+
+    // Runs frames (GameManager.FixedUpdate dispatches received messages, WWW answers arrive) until
+    // done, for at most the given seconds of real time.
+    public static bool Until(double seconds, Func<bool> done)
+    {
+        Stopwatch clock = Stopwatch.StartNew();
+        while (!done() && clock.Elapsed.TotalSeconds < seconds)
+        {
+            PlayerLoop.RunFrame();
+            Thread.Sleep(5);
+        }
+        return done();
+    }
+
+    // A loopback port nothing listens on, for the server stand-in.
+    public static int FreePort()
+    {
+        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        int port = ((IPEndPoint)l.LocalEndpoint).Port;
+        l.Stop();
+        return port;
     }
 }

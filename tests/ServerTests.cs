@@ -1,8 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using GalvaTra;
 using LocalServer;
 using LuaInterface;
@@ -29,37 +25,16 @@ public class ServerTests : IDisposable
         server?.Stop();
     }
 
-    static int FreePort()
-    {
-        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        int port = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
-        return port;
-    }
-
-    // Runs frames (GameManager.FixedUpdate dispatches the received messages) until done, for at most 10 s.
-    static bool Until(Func<bool> done)
-    {
-        Stopwatch clock = Stopwatch.StartNew();
-        while (!done() && clock.Elapsed.TotalSeconds < 10)
-        {
-            PlayerLoop.RunFrame();
-            Thread.Sleep(5);
-        }
-        return done();
-    }
-
     // The game started as Initialize does, connected by its NetConnector; the first packet gets the login batch.
     void Login()
     {
         GameHost.Start(Main);
-        server = new GameServer(FreePort(), 0, null, ConstTable.CurrentVersion);
+        server = new GameServer(GameHost.FreePort(), 0, null, ConstTable.CurrentVersion);
         server.Start();
         NetConnector net = GameManager.Instance.NetConnector;
         net.OnConnect += (sender, e) => { if (e.ErrorCode == 0) net.Send("PBLogin.validation_req", new LuaStringBuffer(new byte[0])); };
         net.Connect("127.0.0.1", server.TcpPort);
-        Assert.True(Until(() => GameManager.Instance.GameDataOk), "no validation_end");
+        Assert.True(GameHost.Until(10, () => GameManager.Instance.GameDataOk), "no validation_end");
     }
 
     // Job: a login over 127.0.0.1 ends with the game's data ready, and the time sync sent after
@@ -73,7 +48,7 @@ public class ServerTests : IDisposable
         Assert.NotNull(me.homeInfo.airship.shipInfo);
         Assert.NotEmpty(me.homeInfo.ships);
         uint now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-        Assert.True(Until(() => Math.Abs((long)GameManager.Instance.SystemTime - now) < 60), "no sync_time_ack");
+        Assert.True(GameHost.Until(10, () => Math.Abs((long)GameManager.Instance.SystemTime - now) < 60), "no sync_time_ack");
     }
 
     // Entering the world map (enter_req, as WorldMapScene sends it) brings the vision with the player's own ship.
@@ -82,7 +57,7 @@ public class ServerTests : IDisposable
     {
         Login();
         GameManager.Instance.NetConnector.Send(new PBMap.enter_req(), false);
-        Assert.True(Until(() => GameManager.Instance.MapHandler.ship_infos != null), "no update_vision");
+        Assert.True(GameHost.Until(10, () => GameManager.Instance.MapHandler.ship_infos != null), "no update_vision");
         PBMap.object_player self = GameManager.Instance.MapHandler.ship_infos.Find(p => p.@base.type == PBMap.object_type.ot_self);
         Assert.Equal((uint)MainCharacter.Instance.userInfo.userId, self.@base.objectId);
     }
@@ -107,13 +82,13 @@ public class ServerTests : IDisposable
         GameObject helper = GPAUnityHelper.Create().gameObject;
 
         helper.SendMessage("VerifyProductReceiptData", "p#1#order-1");
-        Assert.True(Until(() => acks.Last != null), "no gpa_verify_ack");
+        Assert.True(GameHost.Until(10, () => acks.Last != null), "no gpa_verify_ack");
         Assert.NotEqual(PBRetCode.ret_code.ok, acks.Last.ret);
         Assert.Null(LuaScriptMgr.Instance.CallLuaFunction("Paid")[0]);
 
         GameServer.PurchasesPaid = true;
         helper.SendMessage("VerifyProductReceiptData", "p#1#order-2");
-        Assert.True(Until(() => "p#1#order-2".Equals(LuaScriptMgr.Instance.CallLuaFunction("Paid")[0])), "not paid");
+        Assert.True(GameHost.Until(10, () => "p#1#order-2".Equals(LuaScriptMgr.Instance.CallLuaFunction("Paid")[0])), "not paid");
         Assert.Equal("order-2", MainCharacter.Instance.orderId);
     }
 }

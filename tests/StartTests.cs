@@ -1,9 +1,5 @@
 using System;
-using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using LocalServer;
 using UnityEngine;
 using Xunit;
@@ -18,17 +14,6 @@ public class StartTests : IDisposable
         server?.Stop();
     }
 
-    static bool Until(Func<bool> done)
-    {
-        Stopwatch clock = Stopwatch.StartNew();
-        while (!done() && clock.Elapsed.TotalSeconds < 30)
-        {
-            PlayerLoop.RunFrame();
-            Thread.Sleep(2);
-        }
-        return done();
-    }
-
     // The content the player ships, as its build lays it out (player/bin/<configuration>/net48/Content).
     static string PlayerContent()
     {
@@ -39,15 +24,6 @@ public class StartTests : IDisposable
         return Path.Combine(root.FullName, "player", "bin", bin.Parent.Name, "net48", "Content");
     }
 
-    static int FreePort()
-    {
-        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        int port = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
-        return port;
-    }
-
     // Job: a first run of the start, as the player does it with the shipped content and the server
     // stand-in, copies the app's bundles, loads data and Lua, shows the licence and, once agreed,
     // reaches the Login scene.
@@ -56,19 +32,19 @@ public class StartTests : IDisposable
     {
         GameHost.Reset();
         string content = PlayerContent();
-        int http = FreePort();
+        int http = GameHost.FreePort();
         server = new GameServer(http, 0, Path.Combine(content, "assets"), ConstTable.CurrentVersion);
         server.Start();
         Program.Start(content, Path.Combine(GameHost.Root, "persistent"), "http://127.0.0.1:" + http + "/");
 
-        Assert.True(Until(() => GameObject.Find("btnAgree") != null), "no licence page");
+        Assert.True(GameHost.Until(30, () => GameObject.Find("btnAgree") != null), "no licence page");
         Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "data/datatable.xab")));
         Vector2 agree = Program.ScreenPoint("btnAgree").Value;
         Input.SetMouse(agree, true);
         PlayerLoop.RunFrame();
         Input.SetMouse(agree, false);
 
-        Assert.True(Until(() => SceneManager.Instance.CurrentScene is LoginScene), "no Login scene");
+        Assert.True(GameHost.Until(30, () => SceneManager.Instance.CurrentScene is LoginScene), "no Login scene");
         Assert.Equal(SceneID.Login, SceneManager.Instance.CurrSceneID);
         Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, ConstTable.VersionFile)));
     }
