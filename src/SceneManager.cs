@@ -32,7 +32,7 @@ public class SceneManager : UnityAllSceneSingleton<SceneManager>
     public EditorStatus HomeEditorStatus { get; set; }
     public bool LoadingOver { get; set; }
     public string BattleSceneMapName { get; set; }
-    public string SpecailCameraPath { get; set; }
+    public string SpecailCameraPath { get; set; } = string.Empty;
 
     public uint CurShipUuid
     {
@@ -232,6 +232,13 @@ public class SceneManager : UnityAllSceneSingleton<SceneManager>
 
     private void Update()
     {
+        // Scenes whose OnLoadScene returns false finish in a coroutine; once it is done (LoadSync set, or the load it
+        // reports has reached 100) the scene gets its AfterSceneLoad, once.
+        if (_loadingOperation != null && _loadingOperation.isDone && CurrSceneID == _nextSceneID && CurrentScene != null
+            && !CurrentScene.AllSceneDataLoaded && (CurrentScene.LoadSync || _loadingProcess >= 100))
+        {
+            CurrentScene.AfterSceneLoad();
+        }
         // Scenes that never report 100 are done once the level is loaded and their data is in.
         if (!LoadingOver && _loadingOperation != null && _loadingOperation.isDone && CurrSceneID == _nextSceneID
             && CurrentScene != null && CurrentScene.AllSceneDataLoaded)

@@ -100,7 +100,7 @@ namespace LuaInterface
 		static string TypeName(IntPtr L, int i)
 		{
 			object o = GetLuaObject(L, i);
-			return o != null ? o.GetType().Name : D.lua_type(L, i).ToString().Substring(6).ToLowerInvariant();
+			return o != null ? o.GetType().Name : D.lua_type(L, i).ToString().Substring(5).ToLowerInvariant();
 		}
 
 		static void Bad(IntPtr L, int i, string expected) { D.luaL_error(L, "bad argument #" + i + " (" + expected + " expected, got " + TypeName(L, i) + ")"); }
