@@ -24,6 +24,16 @@ function Reparent()
     g_SoundManager.gameObject:SetActive(false)
     return t.parent.gameObject.name
 end
+function ReadMe()
+    local me = g_MainCharacter
+    me.userInfo.level = 9
+    local ships = me.homeInfo.ships
+    return me.userInfo.userName, ships.Count, ships:get_Item(0).uuid, (pcall(function() return me.Terminate end))
+end
+function NewEditorShips()
+    local scene = g_SceneManager.CurrentScene
+    return scene:requestShipInfo().uuid, scene:requestShipInfo().uuid
+end
 Enum = { RingID = { Fire = 4 } }
 function OnRequestGuide(guide)
     guide.delayTime = 5
@@ -103,5 +113,33 @@ end
     {
         GameHost.Start(Main);
         Assert.Equal(4, new MagicRingManager().RingName2ID("Fire"));
+    }
+
+    // An object whose own type has no wrap, pushed by a wrap (MainCharacterWrap's userInfo and homeInfo):
+    // its public properties are read and set and its methods called by name; MainCharacter, which has its
+    // own wrap, keeps exactly its wrap's members (not its base's Terminate).
+    [Fact]
+    public void ObjectWithoutAWrapIsReachedByMemberName()
+    {
+        GameHost.Start(Main);
+        MainCharacter.Instance.userInfo = new PBCommon.user_info { userName = "captain" };
+        MainCharacter.Instance.homeInfo = new PBCommon.home_info();
+        MainCharacter.Instance.homeInfo.ships.Add(new PBCommon.ship_info { uuid = 7 });
+        object[] r = LuaScriptMgr.Instance.CallLuaFunction("ReadMe");
+        Assert.Equal(new object[] { "captain", 1.0, 7.0, false }, r);
+        Assert.Equal(9, MainCharacter.Instance.userInfo.level);
+    }
+
+    // A scene whose class has no wrap reaches Lua as the current scene, and Lua calls its own public
+    // methods, which no C# calls: NpcHomeEditorScene hands out ship infos with free uuids.
+    [Fact]
+    public void SceneWithoutAWrapHasItsOwnMethodsCalled()
+    {
+        GameHost.Start(Main);
+        SceneManager.Instance.CurrentScene = new GameObject("NpcHomeEditorScene").AddComponent<NpcHomeEditorScene>();
+        object[] r = LuaScriptMgr.Instance.CallLuaFunction("NewEditorShips");
+        Assert.NotEqual(r[0], r[1]);
+        Assert.InRange((double)r[0], 1, 100);
+        Assert.InRange((double)r[1], 1, 100);
     }
 }

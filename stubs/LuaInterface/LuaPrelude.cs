@@ -3,9 +3,9 @@ namespace LuaInterface
 {
 	public partial class LuaScriptMgr
 	{
-		// Called with (sentinel, log, import, loadscript); returns the table P the C# side keeps.
+		// Called with (sentinel, log, import, loadscript, getmember, setmember, callmember); returns the table P the C# side keeps.
 		const string Prelude = @"
-local SENT, log, bind, loadscript = ...
+local SENT, log, bind, loadscript, getmember, setmember, callmember = ...
 local type, error, select, tostring, rawget, rawset, getmetatable, setmetatable, ipairs =
 	type, error, select, tostring, rawget, rawset, getmetatable, setmetatable, ipairs
 local P = {}
@@ -29,7 +29,12 @@ function P.index(o, k)
 		end
 		mt = getmetatable(mt)
 	end
-	error('unknown member name ' .. tostring(k), 2)
+	-- an object whose own type has no wrap: the member found by name on its type
+	local a, b = getmember(o, k)
+	if a == SENT then error(b, 2) end
+	if a then return function(...) return chk(callmember(k, ...)) end end
+	if a == nil then error('unknown member name ' .. tostring(k), 2) end
+	return b
 end
 function P.newindex(o, k, val)
 	local mt = getmetatable(o)
@@ -43,7 +48,9 @@ function P.newindex(o, k, val)
 		end
 		mt = getmetatable(mt)
 	end
-	error('field or property ' .. tostring(k) .. ' does not exist', 2)
+	local a, b = setmember(o, k, val)
+	if a == SENT then error(b, 2) end
+	if not a then error('field or property ' .. tostring(k) .. ' does not exist', 2) end
 end
 function P.call(t, ...) return t.New(...) end
 function P.enumlib(lib, getters)

@@ -1,6 +1,7 @@
 // Stand-in for ulua's LuaScriptMgr: one Lua 5.1 state, script loading, RegisterLib and the object translator.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -22,7 +23,7 @@ namespace LuaInterface
 		readonly Dictionary<object, object> enumBoxes = new Dictionary<object, object>();
 		readonly Dictionary<Type, int> metas = new Dictionary<Type, int>();
 		readonly Dictionary<string, int> classes = new Dictionary<string, int>();
-		readonly HashSet<Type> bound = new HashSet<Type>();
+		readonly HashSet<Type> bound = new HashSet<Type>(), wrapped = new HashSet<Type>();
 		readonly List<int> pending = new List<int>();
 		int nextIndex = 1, cacheRef, preludeRef, wrapRef, arrayMeta;
 
@@ -51,7 +52,10 @@ namespace LuaInterface
 			PushRaw(L, Log);
 			PushRaw(L, Import);
 			PushRaw(L, LoadScript);
-			if (D.lua_pcall(L, 4, 1, 0) != 0) throw new LuaException(D.lua_tostring(L, -1));
+			PushRaw(L, GetMember);
+			PushRaw(L, SetMember);
+			PushRaw(L, CallMember);
+			if (D.lua_pcall(L, 7, 1, 0) != 0) throw new LuaException(D.lua_tostring(L, -1));
 			preludeRef = D.luaL_ref(L, REG);
 			wrapRef = PreludeRef("wrap");
 			tracebackRef = PreludeRef("traceback");
@@ -358,6 +362,7 @@ namespace LuaInterface
 		{
 			LuaScriptMgr m = Instance;
 			int top = D.lua_gettop(L);
+			m.wrapped.Add(t);
 			m.PushMeta(L, t);
 			foreach (LuaMethod r in regs) SetFunction(L, r.name, r.func, true);
 			foreach (LuaField f in fields)
@@ -440,6 +445,61 @@ namespace LuaInterface
 			Array a = (Array)GetLuaObject(L, 1);
 			a.SetValue(GetNetObject(L, 3, a.GetType().GetElementType()), (int)GetNumber(L, 2));
 			return 0;
+		}
+
+		// A public field, property or method named by argument 2 on the type of the object at 1, if that type has no wrap of its own.
+		static MemberInfo Reflected(IntPtr L)
+		{
+			object o = GetLuaObject(L, 1);
+			if (o == null || Instance.wrapped.Contains(o.GetType())) return null;
+			MemberInfo[] m = o.GetType().GetMember(GetString(L, 2), BindingFlags.Public | BindingFlags.Instance);
+			return m.Length > 0 ? m[0] : null;
+		}
+
+		// After the metatables: (false, value) for a field or property, true for a method, nothing when there is no such member.
+		[MonoPInvokeCallback(typeof(LuaCSFunction))]
+		static int GetMember(IntPtr L)
+		{
+			MemberInfo m = Reflected(L);
+			object o = GetLuaObject(L, 1);
+			if (m is MethodInfo) { D.lua_pushboolean(L, 1); return 1; }
+			D.lua_pushboolean(L, 0);
+			if (m is FieldInfo f) PushVarObject(L, f.GetValue(o));
+			else if (m is PropertyInfo p) PushVarObject(L, p.GetValue(o, null));
+			else return 0;
+			return 2;
+		}
+
+		// After the metatables: true when a field or property was set.
+		[MonoPInvokeCallback(typeof(LuaCSFunction))]
+		static int SetMember(IntPtr L)
+		{
+			MemberInfo m = Reflected(L);
+			object o = GetLuaObject(L, 1);
+			if (m is FieldInfo f) f.SetValue(o, GetNetObject(L, 3, f.FieldType));
+			else if (m is PropertyInfo p) p.SetValue(o, GetNetObject(L, 3, p.PropertyType), null);
+			else return 0;
+			D.lua_pushboolean(L, 1);
+			return 1;
+		}
+
+		// (name, self, arguments): the public method of that name on self's type that takes as many arguments.
+		[MonoPInvokeCallback(typeof(LuaCSFunction))]
+		static int CallMember(IntPtr L)
+		{
+			string name = GetString(L, 1);
+			D.lua_remove(L, 1);
+			object o = GetLuaObject(L, 1);
+			int n = D.lua_gettop(L) - 1;
+			MethodInfo m = o == null ? null : Array.Find(o.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance), x => x.Name == name && x.GetParameters().Length == n);
+			if (m == null) throw new LuaException("no overload for method " + name + " takes '" + n + "' arguments");
+			ParameterInfo[] ps = m.GetParameters();
+			object[] args = new object[n];
+			for (int k = 0; k < n; k++) args[k] = GetNetObject(L, k + 2, ps[k].ParameterType);
+			object r = m.Invoke(o, args);
+			if (m.ReturnType == typeof(void)) return 0;
+			PushVarObject(L, r);
+			return 1;
 		}
 
 		[MonoPInvokeCallback(typeof(LuaCSFunction))]
