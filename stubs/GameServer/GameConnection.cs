@@ -34,7 +34,17 @@ namespace LocalServer
             stream = client.GetStream();
         }
 
+        public Player Player => player;
+
         public void Close() => client.Close();
+
+        // The player logged in on another connection: this one gets the kick (code 1, the client's kicked state) and closes.
+        public void Kick()
+        {
+            Send(new server_kick { code = 1 });
+            player = null;
+            client.Close();
+        }
 
         public void Run()
         {
@@ -190,6 +200,12 @@ namespace LocalServer
             if (!name.StartsWith("PBLogin."))
                 GameServer.Log("first packet " + name + " is not PBLogin.*; answering it with the login batch");
             player = server.Players.Identify(fields);
+            if (player == null)
+            {
+                Send(new PBLogin.validation_ack { ret = Ret.er_token });
+                return;
+            }
+            server.Kick(this);
             lock (player)
             {
                 Send(new PBLogin.validation_ack { ret = Ret.ok });
@@ -200,7 +216,9 @@ namespace LocalServer
                 Send(formations);
                 Send(player.Home);
                 Send(new PBFrameFlag.frame_flags_ack());
-                Send(new PBItem.itemInfo_bc_ack());
+                var items = new PBItem.itemInfo_bc_ack();
+                items.itemInfos.AddRange(player.Items);
+                Send(items);
                 Send(new PBLogin.validation_end());
             }
         }
@@ -238,9 +256,11 @@ namespace LocalServer
                     return true;
                 case PBFight.fight_end_req r:
                     Send(new PBFight.fight_end_ack { ret = Ret.ok, result = FightResult(r.result) });
+                    Report(r.result);
                     return true;
                 case PBFight.port_fight_end_req r:
                     Send(new PBFight.port_fight_end_ack { ret = Ret.ok, result = FightResult(r.result) });
+                    Report(r.result);
                     return true;
                 case PBUser.gpa_verify_req r:
                     Send(new PBUser.gpa_verify_ack { ret = GameServer.PurchasesPaid ? Ret.ok : Ret.er_system, receipt = r.receipt });
@@ -385,6 +405,13 @@ namespace LocalServer
             foreach (var loss in result.attacker_loss.planes)
                 player.Home.airship.hangars.Where(h => h.planeId == loss.planeid).ToList().ForEach(h => h.num -= Math.Min(h.num, loss.num));
             return result;
+        }
+
+        // The fight's replay goes back as the player's fight report (FightCommonHandler.FightMessage).
+        void Report(PBFight.replay_info replay)
+        {
+            if (replay != null)
+                Send(replay);
         }
 
         object_player ObjectPlayer(object_type type, Player p) => new object_player

@@ -1,6 +1,7 @@
 // Stand-in for the game's server (not rebuilt): HTTP (server list, config, update files, login, payment notice) and TCP game protocol on 127.0.0.1.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -16,6 +17,8 @@ namespace LocalServer
         public int TcpPort { get; private set; }
         public readonly string ContentFolder;
         public readonly uint ResourceVersion;
+        // The code version the version file carries (Initialize sends the player to the store when it is newer than the game's).
+        public uint CodeVersion = ConstTable.CodeVersion;
         public readonly Tables Tables;
         public readonly Players Players;
         readonly List<GameConnection> connections = new List<GameConnection>();
@@ -61,6 +64,13 @@ namespace LocalServer
             lock (connections)
                 connections.ForEach(c => c.Close());
             Log("stopped");
+        }
+
+        // A second login of a player kicks its other connections.
+        public void Kick(GameConnection login)
+        {
+            lock (connections)
+                connections.Where(c => c != login && c.Player == login.Player).ToList().ForEach(c => c.Kick());
         }
 
         void Accept()

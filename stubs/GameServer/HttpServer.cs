@@ -102,7 +102,7 @@ namespace LocalServer
         // The game's version file (AbVersion.Flush), LZMA-compressed as the server copy is.
         byte[] VersionFile()
         {
-            var version = new AbVersion { ResourceVersion = server.ResourceVersion, CodeVersion = ConstTable.CodeVersion };
+            var version = new AbVersion { ResourceVersion = server.ResourceVersion, CodeVersion = server.CodeVersion };
             foreach (var f in files)
                 version.UpdateFileVersion(f.Key, f.Value);
             string temp = Path.GetTempFileName();

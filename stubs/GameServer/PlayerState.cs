@@ -17,6 +17,7 @@ namespace LocalServer
         public readonly List<fmt_infos> Formations = new List<fmt_infos>();
         public uint UsedFmtId, Dir;
         public vector2 Pos;
+        public readonly List<PBItem.itemInfo> Items = new List<PBItem.itemInfo>();
         public string Token;
         public bool InMap;
         public Timer MoveEnd;
@@ -29,7 +30,6 @@ namespace LocalServer
     {
         readonly Dictionary<string, Player> byName = new Dictionary<string, Player>();
         readonly Tables tables;
-        Player last;
 
         public Players(Tables tables) { this.tables = tables; }
 
@@ -46,12 +46,12 @@ namespace LocalServer
                     p = byName[name] = New(id, name);
                 }
                 p.Token = Guid.NewGuid().ToString("N");
-                return last = p;
+                return p;
             }
         }
 
-        // The first packet's body is not known; a token, user id or account name in it picks the player,
-        // else the last HTTP login, else "guest".
+        // The first packet's body is not known; a token, user id or account name in it picks a player of
+        // the HTTP login, else none (the login is refused).
         public Player Identify(List<KeyValuePair<int, object>> fields)
         {
             lock (byName)
@@ -64,7 +64,7 @@ namespace LocalServer
                         return p;
                 }
             }
-            return last ?? Login("guest");
+            return null;
         }
 
         public Player ById(uint id) { lock (byName) return byName.Values.FirstOrDefault(p => p.ObjectId == id); }
@@ -83,7 +83,8 @@ namespace LocalServer
             for (int i = 0; i < p.Home.ships.Count; i++)
                 fmt.setInfos.Add(new set_info { uuid = p.Home.ships[i].uuid, pos = new vector3 { x = i * 20 - 30, z = -30 } });
             p.Formations.Add(fmt);
-            GameServer.Log("player " + id + " '" + name + "' created: airship " + p.Home.airship.shipInfo.id + ", ships " + string.Join(",", p.Home.ships.Select(s => s.id)));
+            p.Items.AddRange(tables.StartItems.Select(i => new PBItem.itemInfo { itemId = i, itemCount = 5 }));
+            GameServer.Log("player " + id + " '" + name + "' created: airship " + p.Home.airship.shipInfo.id + ", ships " + string.Join(",", p.Home.ships.Select(s => s.id)) + ", items " + string.Join(",", tables.StartItems));
             return p;
         }
     }

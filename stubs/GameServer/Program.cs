@@ -10,7 +10,7 @@ namespace LocalServer
         {
             int http = 8080, tcp = 9000;
             string content = null;
-            uint version = ConstTable.CurrentVersion;
+            uint version = ConstTable.CurrentVersion, code = ConstTable.CodeVersion;
             try
             {
                 for (int i = 0; i < args.Length; i++)
@@ -21,16 +21,17 @@ namespace LocalServer
                         case "--tcp": tcp = int.Parse(args[++i]); break;
                         case "--content": content = args[++i]; break;
                         case "--resource-version": version = uint.Parse(args[++i]); break;
+                        case "--code-version": code = uint.Parse(args[++i]); break;
                         default: throw new FormatException(args[i]);
                     }
                 }
             }
             catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is OverflowException)
             {
-                Console.Error.WriteLine("usage: GameServer.exe [--http 8080] [--tcp 9000] [--content <folder>] [--resource-version " + ConstTable.CurrentVersion + "]");
+                Console.Error.WriteLine("usage: GameServer.exe [--http 8080] [--tcp 9000] [--content <folder>] [--resource-version " + ConstTable.CurrentVersion + "] [--code-version " + ConstTable.CodeVersion + "]");
                 return 2;
             }
-            new GameServer(http, tcp, content, version).Start();
+            new GameServer(http, tcp, content, version) { CodeVersion = code }.Start();
             Thread.Sleep(Timeout.Infinite);
             return 0;
         }

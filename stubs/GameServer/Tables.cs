@@ -20,6 +20,7 @@ namespace LocalServer
     public class Tables
     {
         public uint AirshipId = 101, CarryNum = 2, PlaneId;
+        public List<uint> StartItems = new List<uint> { 7, 8 };
         public List<uint> StartShips = new List<uint> { 201, 301, 401 };
         public readonly List<WorldObject> World = new List<WorldObject>();
         public readonly vector2 Spawn = new vector2 { x = 42, y = 42 };
@@ -46,6 +47,10 @@ namespace LocalServer
                 planeLevels = new HashSet<uint>(planes.levelup.Select(r => r.id));
                 PlaneId = planeLevels.Min();
             }
+            // Ids 1-6 are the resources of user_info (MainCharacter.GetItemNum); items are the rows after them.
+            var items = Load<item.tb>(content, "item");
+            if (items != null)
+                StartItems = items.@base.Select(b => b.id).Where(id => id > 6).Take(3).ToList();
             var map = Load<worldmap.tb>(content, "worldmap");
             if (map != null)
             {
