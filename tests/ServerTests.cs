@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Text;
 using GalvaTra;
 using LocalServer;
 using LuaInterface;
@@ -16,7 +18,9 @@ public class ServerTests : IDisposable
         protected override void RegisterMessage() { Register("PBUser.gpa_verify_ack", p => Last = p.UnSerialize<PBUser.gpa_verify_ack>()); }
     }
 
+    const string Account = "tester";
     GameServer server;
+    Player player;
 
     public void Dispose()
     {
@@ -25,16 +29,23 @@ public class ServerTests : IDisposable
         server?.Stop();
     }
 
-    // The game started as Initialize does, connected by its NetConnector; the first packet gets the login batch.
+    // The game started as Initialize does, connected by its NetConnector; after the account's HTTP login,
+    // a validation request with the account name (field 1) gets the login batch.
     void Login()
     {
         GameHost.Start(Main);
         server = new GameServer(GameHost.FreePort(), 0, null, ConstTable.CurrentVersion);
         server.Start();
-        NetConnector net = GameManager.Instance.NetConnector;
-        net.OnConnect += (sender, e) => { if (e.ErrorCode == 0) net.Send("PBLogin.validation_req", new LuaStringBuffer(new byte[0])); };
-        net.Connect("127.0.0.1", server.TcpPort);
+        player = server.Players.Login(Account);
+        Connect(GameManager.Instance.NetConnector);
         Assert.True(GameHost.Until(10, () => GameManager.Instance.GameDataOk), "no validation_end");
+    }
+
+    void Connect(NetConnector net)
+    {
+        byte[] body = new byte[] { 10, (byte)Account.Length }.Concat(Encoding.UTF8.GetBytes(Account)).ToArray();
+        net.OnConnect += (sender, e) => { if (e.ErrorCode == 0) net.Send("PBLogin.validation_req", new LuaStringBuffer(body)); };
+        net.Connect("127.0.0.1", server.TcpPort);
     }
 
     // Job: a login over 127.0.0.1 ends with the game's data ready, and the time sync sent after
@@ -90,5 +101,45 @@ public class ServerTests : IDisposable
         helper.SendMessage("VerifyProductReceiptData", "p#1#order-2");
         Assert.True(GameHost.Until(10, () => "p#1#order-2".Equals(LuaScriptMgr.Instance.CallLuaFunction("Paid")[0])), "not paid");
         Assert.Equal("order-2", MainCharacter.Instance.orderId);
+    }
+
+    // Job: the account logging in on a second connection kicks the first client; CommandCommandHandler keeps
+    // the kick code as the login state (OnLoginOut's kicked state) and turns reconnecting off.
+    [Fact]
+    public void SecondLoginKicksTheFirstClient()
+    {
+        Login();
+        CacheInstance.Create();
+        NetConnector second = new NetConnector(1024);
+        Connect(second);
+        Assert.True(GameHost.Until(10, () => { second.DispactchMessage(); return CacheInstance.Instance.loginState == 1; }), "no server_kick");
+        Assert.True(GameManager.Instance.IsReConnect);
+        second.Close();
+    }
+
+    // Job: a fight's end as Replay.SaveToServer reports it brings that fight's replay back as the fight
+    // report, which FightCommonHandler keeps for ReplayScene.
+    [Fact]
+    public void FightEndBringsItsReplayBack()
+    {
+        Login();
+        GameManager.Instance.MapHandler.attack_info = new PBMap.lookup_ack();
+        GameManager.Instance.MapHandler.fight = new PBFight.fight_ack { fightId = 5 };
+        Replay replay = new Replay();
+        replay.FightMessage.header.frame_count = 321;
+        replay.SaveToServer();
+        Assert.True(GameHost.Until(10, () => GameManager.Instance.FightHandler.FightMessage != null), "no replay_info");
+        Assert.Equal(321u, GameManager.Instance.FightHandler.FightMessage.header.frame_count);
+    }
+
+    // Job: the login batch's item list fills MainCharacter's items, which GetItemNum counts for the ids
+    // after the six resources.
+    [Fact]
+    public void LoginBringsThePlayersItems()
+    {
+        Login();
+        PBItem.itemInfo item = player.Items[0];
+        Assert.True(item.itemId > 6);
+        Assert.Equal(item.itemCount, MainCharacter.Instance.GetItemNum(item.itemId));
     }
 }
