@@ -128,9 +128,15 @@ public class MapManager : UnityAllSceneSingleton<MapManager>
         return CreateMap(prefab, parent, "AreaMap");
     }
 
+    /// <summary>
+    /// The common layer lasts as long as the scene that made it (HomeScene makes it in OnInit,
+    /// before its load's Clear), so Clear leaves it.
+    /// </summary>
     public GameObject CreateMapCommonLayer()
     {
-        return CreateMap(_current.common, null, "CommonLayer");
+        GameObject go = CreateMap(_current.common, null, "CommonLayer");
+        _created.Remove(go);
+        return go;
     }
 
     /// <summary>
