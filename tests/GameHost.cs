@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.IO.Compression;
 using GalvaTra;
 using LuaInterface;
@@ -88,6 +89,32 @@ static class GameHost
             Thread.Sleep(5);
         }
         return done();
+    }
+
+    // The content the player ships, as its build lays it out (player/bin/<configuration>/net48/Content).
+    public static string PlayerContent()
+    {
+        DirectoryInfo bin = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+        DirectoryInfo root = bin;
+        while (!File.Exists(Path.Combine(root.FullName, "player", "player.csproj")))
+            root = root.Parent;
+        return Path.Combine(root.FullName, "player", "bin", bin.Parent.Name, "net48", "Content");
+    }
+
+    // Logs in to the server stand-in by the game's NetConnector, as the account's HTTP login and then its
+    // validation request (the account name, field 1) do; validation_end leaves the game's data ready.
+    public static bool Login(LocalServer.GameServer server, string account = "tester")
+    {
+        server.Players.Login(account);
+        Connect(GameManager.Instance.NetConnector, server, account);
+        return Until(10, () => GameManager.Instance.GameDataOk);
+    }
+
+    public static void Connect(NetConnector net, LocalServer.GameServer server, string account)
+    {
+        byte[] body = new byte[] { 10, (byte)account.Length }.Concat(System.Text.Encoding.UTF8.GetBytes(account)).ToArray();
+        net.OnConnect += (sender, e) => { if (e.ErrorCode == 0) net.Send("PBLogin.validation_req", new LuaStringBuffer(body)); };
+        net.Connect("127.0.0.1", server.TcpPort);
     }
 
     // A loopback port nothing listens on, for the server stand-in.

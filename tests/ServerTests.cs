@@ -37,15 +37,7 @@ public class ServerTests : IDisposable
         server = new GameServer(GameHost.FreePort(), 0, null, ConstTable.CurrentVersion);
         server.Start();
         player = server.Players.Login(Account);
-        Connect(GameManager.Instance.NetConnector);
-        Assert.True(GameHost.Until(10, () => GameManager.Instance.GameDataOk), "no validation_end");
-    }
-
-    void Connect(NetConnector net)
-    {
-        byte[] body = new byte[] { 10, (byte)Account.Length }.Concat(Encoding.UTF8.GetBytes(Account)).ToArray();
-        net.OnConnect += (sender, e) => { if (e.ErrorCode == 0) net.Send("PBLogin.validation_req", new LuaStringBuffer(body)); };
-        net.Connect("127.0.0.1", server.TcpPort);
+        Assert.True(GameHost.Login(server, Account), "no validation_end");
     }
 
     // Job: a login over 127.0.0.1 ends with the game's data ready, and the time sync sent after
@@ -111,7 +103,7 @@ public class ServerTests : IDisposable
         Login();
         CacheInstance.Create();
         NetConnector second = new NetConnector(1024);
-        Connect(second);
+        GameHost.Connect(second, server, Account);
         Assert.True(GameHost.Until(10, () => { second.DispactchMessage(); return CacheInstance.Instance.loginState == 1; }), "no server_kick");
         Assert.True(GameManager.Instance.IsReConnect);
         second.Close();

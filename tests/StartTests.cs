@@ -14,16 +14,6 @@ public class StartTests : IDisposable
         server?.Stop();
     }
 
-    // The content the player ships, as its build lays it out (player/bin/<configuration>/net48/Content).
-    static string PlayerContent()
-    {
-        DirectoryInfo bin = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-        DirectoryInfo root = bin;
-        while (!File.Exists(Path.Combine(root.FullName, "player", "player.csproj")))
-            root = root.Parent;
-        return Path.Combine(root.FullName, "player", "bin", bin.Parent.Name, "net48", "Content");
-    }
-
     // Job: a first run of the start, as the player does it with the shipped content and the server
     // stand-in, copies the app's bundles, loads data and Lua, shows the licence and, once agreed,
     // reaches the Login scene.
@@ -31,7 +21,7 @@ public class StartTests : IDisposable
     public void FirstRunReachesLoginAfterTheLicence()
     {
         GameHost.Reset();
-        string content = PlayerContent();
+        string content = GameHost.PlayerContent();
         int http = GameHost.FreePort();
         server = new GameServer(http, 0, Path.Combine(content, "assets"), ConstTable.CurrentVersion);
         server.Start();

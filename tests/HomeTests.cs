@@ -1,0 +1,90 @@
+using System;
+using System.IO;
+using LocalServer;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+// The Home scene as the player reaches it: its shipped content, a login to the server stand-in, and
+// SetNextScene(Home) loading the level, whose SceneRoot creates and loads the scene.
+public class HomeTests : IDisposable
+{
+    GameServer server;
+
+    public void Dispose()
+    {
+        if (GameManager.Instance != null) GameManager.Instance.NetConnector.Close();
+        server?.Stop();
+    }
+
+    // The shipped content as the app's folder (Main.lua from the writable folder when given), its data
+    // loaded as Initialize loads it, a login, then Home loaded through SceneRoot.
+    HomeScene LoadHome(string mainLua = null)
+    {
+        GameHost.Reset();
+        Application.dataPath = GameHost.PlayerContent();
+        if (mainLua != null)
+            GameHost.Bundle("scripts.xab", "scripts.asset", "ScriptAsset\nscripts[0].path = Main.lua\nscripts[0].data = @main.lua", "main.lua", mainLua);
+        foreach (SceneID id in new[] { SceneID.Home, SceneID.Login })
+            PlayerLoop.SceneBuilders[id.ToString()] = () => new GameObject("SceneRoot").AddComponent<SceneRoot>().CurrentSceneID = id;
+        SceneManager.Create();
+        GameManager.Create();
+        ResourcesManager.Instance.StartCoroutine(ResourcesManager.Instance.LoadSystemBaseDataAysn());
+        Assert.True(GameHost.Until(30, () => ResourcesManager.Instance.SystemLoadingState.state == LoadingState.InitializingOK), "data not loaded");
+        server = new GameServer(GameHost.FreePort(), 0, Path.Combine(Application.dataPath, "assets"), ConstTable.CurrentVersion);
+        server.Start();
+        Assert.True(GameHost.Login(server), "no validation_end");
+
+        return Visit<HomeScene>(SceneID.Home);
+    }
+
+    static T Visit<T>(SceneID id) where T : SceneBase
+    {
+        SceneManager.Instance.SetNextScene(id);
+        Assert.True(GameHost.Until(30, () => SceneManager.Instance.CurrentScene is T && SceneManager.Instance.LoadingOver), id + " not loaded");
+        GameHost.Frames(0.1f);
+        return (T)SceneManager.Instance.CurrentScene;
+    }
+
+    // Job: Home loads with the shipped content: the carrier and the ships of the active formation stand at
+    // their formation places, each with its gun, the carrier's stands show the hangars' planes, and a tap on
+    // an empty spot of the sea, through the rig's camera, lands on the water.
+    [Fact]
+    public void HomeLoadsTheFleetAtItsFormationPlaces()
+    {
+        HomeScene home = LoadHome();
+
+        Assert.True(home.AllSceneDataLoaded);
+        PBShip.fmt_infos formation = MainCharacter.Instance.GetActiveFormationInfo();
+        Assert.Equal(formation.setInfos.Count, home.SceneShips.Count);
+        foreach (PBShip.set_info place in formation.setInfos)
+        {
+            BattleShip ship = home.GetShip<BattleShip>(place.uuid);
+            Assert.Equal(SceneUtility.ToVector3(place.pos), ship.transform.parent.localPosition);
+            Assert.Single(ship.AllCannon);
+        }
+        AircraftCarrier carrier = home.GetAirCraftCarrier();
+        foreach (PBCommon.hangar_info hangar in MainCharacter.Instance.homeInfo.airship.hangars)
+            Assert.Equal((int)hangar.num, carrier.GetPlaneStand(hangar.uuid).TransformList.Count);
+        Assert.Same(home.SceneCameraControl.cameraT.GetComponent<Camera>(), Camera.main);
+        Vector2 sea = new Vector2(50, 60);
+        Assert.Equal(Vector3.zero, home.SceenPointToShip(sea));
+        Assert.NotEqual(Vector3.zero, home.SceenPointToWater(sea));
+    }
+
+    // Job (#16): SetNextScene(Home) brings Lua's afterSceneLoad("HomeScene") once, with g_ARDGPAHelper set
+    // after it; a second visit to Home, after another scene, does not bring it again.
+    [Fact]
+    public void HomeIsAfterLoadedOnceAcrossVisits()
+    {
+        LoadHome("homeLoads = 0\nfunction afterSceneLoad(name) if name == 'HomeScene' then homeLoads = homeLoads + 1 end end\n"
+            + "function HomeLoads() return homeLoads, g_ARDGPAHelper end");
+        object[] after = LuaScriptMgr.Instance.CallLuaFunction("HomeLoads");
+        Assert.Equal(1.0, after[0]);
+        Assert.Same(GPAUnityHelper.Instance, after[1]);
+
+        Visit<LoginScene>(SceneID.Login);
+        Visit<HomeScene>(SceneID.Home);
+        Assert.Equal(1.0, LuaScriptMgr.Instance.CallLuaFunction("HomeLoads")[0]);
+    }
+}
