@@ -60,6 +60,7 @@ namespace LocalServer
             }
             catch (Exception e) when (e is IOException || e is ObjectDisposedException) { GameServer.Log("tcp " + e.Message); }
             player?.MoveEnd?.Dispose();
+            player?.GuildShipMoveEnd?.Dispose();
             if (player != null)
                 player.InMap = false;
             GameServer.Log("tcp closed " + (player?.Info.userName ?? ""));
@@ -248,6 +249,9 @@ namespace LocalServer
                     return true;
                 case move_req r:
                     Move(r);
+                    return true;
+                case move_guildship_req r:
+                    MoveGuildShip(r);
                     return true;
                 case island_fmt_set_req r:
                     WorldObject island = server.Tables.World.Find(o => o.Id == r.objectId && o.Type == object_type.ot_island);
@@ -445,6 +449,21 @@ namespace LocalServer
                 else
                     vision.islands.Add(new object_island { @base = Base(o), islandId = o.Key });
             }
+            // A player in a guild owns one guild ship of the airship's model, put to sea next to the spawn point
+            // (object ids between the table objects' and the players').
+            if (player.Info.guildId != 0)
+            {
+                player.GuildShip = player.GuildShip ?? new object_guildship
+                {
+                    @base = new object_base { objectId = 5000 + server.NextId(), type = object_type.ot_guildship, pos = new vector2 { x = server.Tables.Spawn.x + 3, y = server.Tables.Spawn.y + 3 } },
+                    ownerName = player.Info.userName,
+                    airshipId = server.Tables.AirshipId,
+                };
+                player.GuildShip.guildId = (uint)player.Info.guildId;
+                player.GuildShip.info = new move_info { speed = player.Info.speed, tick = GameServer.Now };
+                if (Near(player.GuildShip.@base.pos, center))
+                    vision.guildships.Add(player.GuildShip);
+            }
             return vision;
         }
 
@@ -458,21 +477,47 @@ namespace LocalServer
             }
             player.MoveEnd?.Dispose();
             player.Dir = r.dir;
+            Player p = player;
+            p.MoveEnd = Sail(p.ObjectId, r.way, () =>
+            {
+                p.Pos = r.way[r.way.Count - 1];
+                Send(new move_end_notify { player = ObjectPlayer(object_type.ot_self, p) });
+            });
+        }
+
+        // The player's guild ship sails as the ship does and ends with move_gs_end_notify.
+        void MoveGuildShip(move_guildship_req r)
+        {
+            object_guildship ship = player.GuildShip;
+            if (r.way.Count < 2 || ship == null || ship.@base.objectId != r.objectId)
+            {
+                Send(new move_ack { ret = Ret.er_data });
+                return;
+            }
+            player.GuildShipMoveEnd?.Dispose();
+            ship.dir = r.dir;
+            player.GuildShipMoveEnd = Sail(r.objectId, r.way, () =>
+            {
+                ship.@base.pos = r.way[r.way.Count - 1];
+                Send(new move_gs_end_notify { player = ship });
+            });
+        }
+
+        // Acks the move and sends its move_notify; arrive runs (under the player's lock) when the way is sailed.
+        Timer Sail(uint objectId, List<vector2> way, Action arrive)
+        {
             Send(new move_ack { ret = Ret.ok });
             var move = new move_info { speed = player.Info.speed, tick = GameServer.Now };
-            move.way.AddRange(r.way);
-            Send(new move_notify { objectId = player.ObjectId, info = move });
+            move.way.AddRange(way);
+            Send(new move_notify { objectId = objectId, info = move });
             double length = 0;
-            for (int i = 1; i < r.way.Count; i++)
-                length += Math.Sqrt(Math.Pow(r.way[i].x - r.way[i - 1].x, 2) + Math.Pow(r.way[i].y - r.way[i - 1].y, 2)) * ConstTable.WorldMap_GridSize.x;
+            for (int i = 1; i < way.Count; i++)
+                length += Math.Sqrt(Math.Pow(way[i].x - way[i - 1].x, 2) + Math.Pow(way[i].y - way[i - 1].y, 2)) * ConstTable.WorldMap_GridSize.x;
             Player p = player;
-            p.MoveEnd = new Timer(_ =>
+            return new Timer(_ =>
             {
                 lock (p)
-                {
-                    p.Pos = r.way[r.way.Count - 1];
-                    Send(new move_end_notify { player = ObjectPlayer(object_type.ot_self, p) });
-                }
+                    arrive();
             }, null, (int)(1000 * length / Math.Max(1f, p.Info.speed)), Timeout.Infinite);
         }
     }

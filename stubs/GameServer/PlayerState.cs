@@ -6,6 +6,7 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using PBCommon;
+using PBMap;
 using PBShip;
 
 namespace LocalServer
@@ -21,6 +22,8 @@ namespace LocalServer
         public string Token;
         public bool InMap;
         public Timer MoveEnd;
+        public object_guildship GuildShip;   // while in a guild (GameConnection.Vision)
+        public Timer GuildShipMoveEnd;
         public uint ObjectId => (uint)Info.userId;
 
         public ship_info Ship(uint uuid) => Home.airship.shipInfo.uuid == uuid ? Home.airship.shipInfo : Home.ships.Find(s => s.uuid == uuid);
