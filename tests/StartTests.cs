@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using GalvaTra;
 using LocalServer;
 using UnityEngine;
 using Xunit;
@@ -11,6 +12,7 @@ public class StartTests : IDisposable
     public void Dispose()
     {
         WWW.Redirects.Clear();
+        GameManager.Instance?.NetConnector.Close();
         server?.Stop();
     }
 
@@ -19,6 +21,40 @@ public class StartTests : IDisposable
     // reaches the Login scene.
     [Fact]
     public void FirstRunReachesLoginAfterTheLicence()
+    {
+        FirstRunToLogin();
+        Assert.Equal(SceneID.Login, SceneManager.Instance.CurrSceneID);
+        Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, ConstTable.VersionFile)));
+    }
+
+    // Job: with the shipped content, a logged-in player's SetNextScene(WorldMap) loads the world map through SceneRoot
+    // (camera rig, sea, the own ship from the vision) and a move, made as the game's Lua makes it (AddEditMyShip,
+    // MoveMyShip), sends the way and sails the ship to that grid.
+    [Fact]
+    public void WorldMapLoadsAndTheOwnShipMoves()
+    {
+        FirstRunToLogin();
+        NetConnector net = GameManager.Instance.NetConnector;
+        net.OnConnect += (sender, e) => { if (e.ErrorCode == 0) net.Send("PBLogin.validation_req", new LuaInterface.LuaStringBuffer(new byte[0])); };
+        net.Connect("127.0.0.1", server.TcpPort);
+        Assert.True(GameHost.Until(10, () => GameManager.Instance.GameDataOk), "no validation_end");
+
+        SceneManager.Instance.SetNextScene(SceneID.WorldMap);
+        WorldMapScene map = null;
+        Assert.True(GameHost.Until(30, () => (map = SceneManager.Instance.CurrentScene as WorldMapScene) != null && map.AllSceneDataLoaded
+            && map.MyShip != null && map.MyShip.EntityObject != null), "world map or own ship not loaded");
+        Assert.Equal(map.MyShip.GridPos, map.CameraLookGrid);
+
+        Vector2 target = map.MyShip.GridPos + new Vector2(3, -2);
+        map.AddEditMyShip(target, map.MyShip);
+        map.MoveMyShip(map.MyShip);
+        Assert.True(GameHost.Until(20, () => map.MyShip.State == WorldMapShip.ActionState.Idle && map.MyShip.GridPos == target
+            && server.Players.ById(map.MyShip.ThisID).Pos.x == target.x), "no arrival");
+        Assert.Equal(map.MapData.WorldGrid_To_WorldPositionCenter(target), map.MyShip.transform.position);
+    }
+
+    // A first run of the start with the shipped content and the server stand-in, past the licence to the Login scene.
+    void FirstRunToLogin()
     {
         GameHost.Reset();
         string content = GameHost.PlayerContent();
@@ -35,7 +71,5 @@ public class StartTests : IDisposable
         Input.SetMouse(agree, false);
 
         Assert.True(GameHost.Until(30, () => SceneManager.Instance.CurrentScene is LoginScene), "no Login scene");
-        Assert.Equal(SceneID.Login, SceneManager.Instance.CurrSceneID);
-        Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, ConstTable.VersionFile)));
     }
 }
