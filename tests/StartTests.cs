@@ -34,10 +34,7 @@ public class StartTests : IDisposable
     public void WorldMapLoadsAndTheOwnShipMoves()
     {
         FirstRunToLogin();
-        NetConnector net = GameManager.Instance.NetConnector;
-        net.OnConnect += (sender, e) => { if (e.ErrorCode == 0) net.Send("PBLogin.validation_req", new LuaInterface.LuaStringBuffer(new byte[0])); };
-        net.Connect("127.0.0.1", server.TcpPort);
-        Assert.True(GameHost.Until(10, () => GameManager.Instance.GameDataOk), "no validation_end");
+        Assert.True(GameHost.Login(server), "no validation_end");
 
         SceneManager.Instance.SetNextScene(SceneID.WorldMap);
         WorldMapScene map = null;
