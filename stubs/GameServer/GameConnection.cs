@@ -256,7 +256,16 @@ namespace LocalServer
                 case island_fmt_set_req r:
                     WorldObject island = server.Tables.World.Find(o => o.Id == r.objectId && o.Type == object_type.ot_island);
                     if (island != null)
+                    {
+                        Station(Ships(island), r.sets.mysets.Concat(r.sets.osets).Select(s => new PBShip.set_info { uuid = s.uuid, pos = s.pos }));
                         Send(new object_island { @base = Base(island), islandId = island.Key });
+                    }
+                    return true;
+                case PBPort.port_lookup_req r:
+                    PortLookup(r);
+                    return true;
+                case PBPort.port_fmt_set_req r:
+                    PortFormation(r);
                     return true;
                 case PBFight.fight_end_req r:
                     Send(new PBFight.fight_end_ack { ret = Ret.ok, result = FightResult(r.result) });
@@ -369,11 +378,7 @@ namespace LocalServer
                     WorldObject o = server.Tables.World.Find(w => w.Id == a.objectId);
                     a.objType = target != null ? object_type.ot_player : o?.Type ?? object_type.ot_island;
                     a.cfgId = o?.CfgId ?? 0;
-                    a.target = target?.Home ?? server.Tables.NewHome();
-                    return null;
-                case PBPort.port_lookup_ack a:
-                    a.cfgId = server.Tables.World.Find(w => w.Id == a.objectId)?.CfgId ?? 0;
-                    a.target = server.Tables.NewHome();
+                    a.target = target?.Home ?? Ships(o);
                     return null;
                 case PBGuild.guild_home_ack a:
                     a.hasGuild = info.guildId != 0;
@@ -392,6 +397,42 @@ namespace LocalServer
                     return null;
             }
             return null;
+        }
+
+        // A port lookup answers for a port only; anything else is no target.
+        void PortLookup(PBPort.port_lookup_req r)
+        {
+            WorldObject port = server.Tables.World.Find(o => o.Id == r.objectId && o.Type == object_type.ot_port);
+            if (port == null)
+                Send(new PBPort.port_lookup_ack { ret = Ret.er_notarget, objectId = r.objectId, teamId = r.teamId });
+            else
+                Send(new PBPort.port_lookup_ack { ret = Ret.ok, objectId = r.objectId, teamId = r.teamId, cfgId = port.CfgId, target = Ships(port) });
+        }
+
+        // A port's defence takes the places the request carries.
+        void PortFormation(PBPort.port_fmt_set_req r)
+        {
+            WorldObject port = server.Tables.World.Find(o => o.Id == r.objectId && o.Type == object_type.ot_port);
+            if (port != null)
+                Station(Ships(port), r.sets.Select(s => new PBShip.set_info { uuid = s.uuid, pos = s.pos }));
+            Send(new PBPort.port_fmt_set_ack { ret = port == null ? Ret.er_notarget : Ret.ok });
+        }
+
+        // A table object's ships, an NPC fleet until they are set.
+        home_info Ships(WorldObject o) => o == null ? server.Tables.NewHome() : o.Home ?? (o.Home = server.Tables.NewHome());
+
+        // The object's ships stand at the places the request carries; ships left out of it leave.
+        void Station(home_info home, IEnumerable<PBShip.set_info> sets)
+        {
+            List<PBShip.set_info> places = sets.ToList();
+            home.ships.RemoveAll(s => !places.Any(p => p.uuid == s.uuid));
+            home.oships.ForEach(s => s.fmt = places.Any(p => p.uuid == s.ship.uuid));
+            foreach (PBShip.set_info place in places)
+            {
+                ship_info ship = home.airship.shipInfo.uuid == place.uuid ? home.airship.shipInfo : home.ships.Find(s => s.uuid == place.uuid) ?? home.oships.Find(s => s.ship.uuid == place.uuid)?.ship;
+                if (ship != null)
+                    ship.pos = place.pos;
+            }
         }
 
         PBGuild.user_guild_notify Guild(uint id, guild_title title)

@@ -15,6 +15,7 @@ namespace LocalServer
         public vector2 Pos;
         public string Key;   // island_point id (islands and ports)
         public uint CfgId;   // island_point_base id, or sea_point id for resources
+        public home_info Home;   // its ships (an island's garrison, a port's defence), from the first lookup
     }
 
     public class Tables
