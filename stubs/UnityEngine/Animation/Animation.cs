@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine's legacy Animation, AnimationState and AnimationClip (Transform curves sampled each frame, events called by name), and Animator as a holder.
+// Stand-in for UnityEngine's legacy Animation, AnimationState and AnimationClip (Transform curves sampled each frame, events called by name), and Animator
+// playing its controller's clips by state name.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -139,16 +140,16 @@ namespace UnityEngine
 		public void Stop(string name) { var s = this[name]; if (s != null) Stop(s); }
 		static void Stop(AnimationState s) { s.enabled = false; s.time = 0f; s.weight = 0f; }
 		public bool IsPlaying(string name) { var s = this[name]; return s != null && s.enabled; }
-		public void Sample() { foreach (var s in m_States.ToArray()) if (s.enabled) s.clip.SampleAnimation(m_GameObject, Wrapped(s, s.time)); }
+		public void Sample() { foreach (var s in m_States.ToArray()) if (s.enabled) s.clip.SampleAnimation(m_GameObject, Wrapped(s, Mode(s), s.time)); }
 
 		void Start() { if (playAutomatically && clip != null) Play(); }
-		void Update() { foreach (var s in m_States.ToArray()) if (s.enabled && m_States.Contains(s)) Advance(s, Time.deltaTime); }
+		void Update() { foreach (var s in m_States.ToArray()) if (s.enabled && m_States.Contains(s)) Advance(m_GameObject, s, Mode(s), Time.deltaTime); }
 
 		WrapMode Mode(AnimationState s) { return s.wrapMode != WrapMode.Default ? s.wrapMode : wrapMode != WrapMode.Default ? wrapMode : WrapMode.Once; }
-		float Wrapped(AnimationState s, float t)
+		static float Wrapped(AnimationState s, WrapMode mode, float t)
 		{
 			float len = s.length;
-			switch (len > 0f ? Mode(s) : WrapMode.Once)
+			switch (len > 0f ? mode : WrapMode.Once)
 			{
 				case WrapMode.Loop: return Mathf.Repeat(t, len);
 				case WrapMode.PingPong: return Mathf.PingPong(t, len);
@@ -156,11 +157,12 @@ namespace UnityEngine
 			}
 		}
 
-		void Advance(AnimationState s, float dt)
+		// Also runs an Animator's state (mode: the state's wrap mode as this Animation would take it).
+		internal static void Advance(GameObject go, AnimationState s, WrapMode mode, float dt)
 		{
 			float len = s.length, from = s.time, to = from + dt * s.speed;
-			bool fwd = s.speed >= 0f, loop = len > 0f && (Mode(s) == WrapMode.Loop || Mode(s) == WrapMode.PingPong), end = false;
-			if (!loop && (fwd ? to >= len : to <= 0f)) { to = fwd ? len : 0f; end = Mode(s) != WrapMode.ClampForever; }
+			bool fwd = s.speed >= 0f, loop = len > 0f && (mode == WrapMode.Loop || mode == WrapMode.PingPong), end = false;
+			if (!loop && (fwd ? to >= len : to <= 0f)) { to = fwd ? len : 0f; end = mode != WrapMode.ClampForever; }
 			// Events by unwrapped time in [from, to) (going back: (to, from]); one at the end of a pass in (from, to] instead.
 			var due = new List<KeyValuePair<float, AnimationEvent>>();
 			int k0 = loop ? Mathf.FloorToInt(Math.Min(from, to) / len) : 0, k1 = loop ? Mathf.FloorToInt(Math.Max(from, to) / len) : 0;
@@ -173,15 +175,15 @@ namespace UnityEngine
 				}
 			due.Sort((x, y) => fwd ? x.Key.CompareTo(y.Key) : y.Key.CompareTo(x.Key));
 			s.time = to;
-			s.clip.SampleAnimation(m_GameObject, Wrapped(s, to));
+			s.clip.SampleAnimation(go, Wrapped(s, mode, to));
 			if (end) Stop(s);
-			foreach (var e in due) Fire(e.Value);
+			foreach (var e in due) Fire(go, e.Value);
 		}
 
-		void Fire(AnimationEvent e)
+		static void Fire(GameObject go, AnimationEvent e)
 		{
 			bool any = false;
-			foreach (var c in m_GameObject.m_Components.ToArray())
+			foreach (var c in go.m_Components.ToArray())
 			{
 				if (!(c is MonoBehaviour) || c.m_Destroyed) continue;
 				var m = PlayerLoop.FindMethod(c.GetType(), e.functionName, 1);
@@ -193,7 +195,7 @@ namespace UnityEngine
 					: pt == typeof(int) ? e.intParameter : pt.IsEnum ? Enum.ToObject(pt, e.intParameter) : (object)e.objectReferenceParameter;
 				PlayerLoop.Call(c, m, arg);
 			}
-			if (!any) Debug.LogError("AnimationEvent '" + e.functionName + "' on object '" + name + "' has no receiver!");
+			if (!any) Debug.LogError("AnimationEvent '" + e.functionName + "' on object '" + go.name + "' has no receiver!");
 		}
 	}
 
@@ -202,17 +204,31 @@ namespace UnityEngine
 		public AnimationClip[] animationClips { get; internal set; } = new AnimationClip[0];
 	}
 
-	// Holder only: no state machine runs.
+	// No state machine runs: Play(state) plays the controller's clip of the state's name (case aside, as bundle entries are
+	// lower case) from its start, as the legacy Animation plays a clip (its wrap mode, Once by default), each frame
+	// (Update); Rebind and Stop end it. A state without such a clip is only recorded. Triggers are held.
 	public sealed class Animator : Experimental.Director.DirectorPlayer
 	{
 		readonly HashSet<string> m_Triggers = new HashSet<string>();
 		[field: SerializeField] public RuntimeAnimatorController runtimeAnimatorController { get; set; }
 		[field: SerializeField] public float speed { get; set; } = 1f;
 		internal string m_State;
-		public void Play(string stateName) { m_State = stateName; }
+		AnimationState m_Motion;
+		public void Play(string stateName)
+		{
+			m_State = stateName;
+			var clip = runtimeAnimatorController == null ? null : Array.Find(runtimeAnimatorController.animationClips, c => c != null && string.Equals(c.name, stateName, StringComparison.OrdinalIgnoreCase));
+			m_Motion = clip == null ? null : new AnimationState { name = stateName, clip = clip, wrapMode = clip.wrapMode, enabled = true };
+		}
 		public void SetTrigger(string name) { m_Triggers.Add(name); }
 		public void ResetTrigger(string name) { m_Triggers.Remove(name); }
-		public void Rebind() { m_State = null; m_Triggers.Clear(); }
+		public void Rebind() { m_State = null; m_Triggers.Clear(); m_Motion = null; }
+		internal override void OnStop() { m_Motion = null; }
+		void Update()
+		{
+			if (m_Motion != null && m_Motion.enabled)
+				Animation.Advance(m_GameObject, m_Motion, m_Motion.wrapMode != WrapMode.Default ? m_Motion.wrapMode : WrapMode.Once, Time.deltaTime * speed);
+		}
 	}
 }
 
@@ -220,6 +236,7 @@ namespace UnityEngine.Experimental.Director
 {
 	public class DirectorPlayer : Behaviour
 	{
-		public void Stop() { }
+		public void Stop() { OnStop(); }
+		internal virtual void OnStop() { }
 	}
 }
