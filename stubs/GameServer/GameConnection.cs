@@ -369,6 +369,23 @@ namespace LocalServer
                     hangar.num += Math.Max(1u, Field(fields, 3));
                     a.producePlaneInfos.Add(new PBPlane.producePlaneInfo { hangarUuid = hangar.uuid, planeId = hangar.planeId, cd = GameServer.Now });
                     return new PBPlane.finishProducePlane_ack { hangarUuid = hangar.uuid, pCount = hangar.num };
+                case PBUser.lottery_ack a:
+                    // The chosen chest (index 1-3) holds a card of one of the player's planes (type 1, the plane chests of
+                    // RecruitScene.ShowScene) or ships (type 2); the player's items gain it.
+                    var units = a.type == 1 ? player.Home.airship.unlockPlanes.Select(p => p.planeId) : player.Home.ships.Select(s => s.id);
+                    List<uint> cards = units.SelectMany(server.Tables.Cards).Distinct().ToList();
+                    if (cards.Count == 0)
+                    {
+                        a.ret = Ret.er_item;
+                        return null;
+                    }
+                    var card = new PBUser.lottery_info { itemId = cards[(int)(a.index % cards.Count)], count = 1 };
+                    a.rewards.Add(card);
+                    PBItem.itemInfo item = player.Items.Find(i => i.itemId == card.itemId);
+                    if (item == null)
+                        player.Items.Add(item = new PBItem.itemInfo { itemId = card.itemId });
+                    item.itemCount++;
+                    return new PBItem.modifyItemInfo_bc_ack { itemInfo = item };
                 case PBFight.fight_ack a:
                     a.fightId = server.NextId();
                     return null;

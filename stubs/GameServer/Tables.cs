@@ -26,6 +26,7 @@ namespace LocalServer
         public readonly List<WorldObject> World = new List<WorldObject>();
         public readonly vector2 Spawn = new vector2 { x = 42, y = 42 };
         readonly HashSet<uint> shipLevels, planeLevels;
+        readonly Dictionary<uint, uint> cards = new Dictionary<uint, uint>();
 
         public Tables(string content)
         {
@@ -48,10 +49,14 @@ namespace LocalServer
                 planeLevels = new HashSet<uint>(planes.levelup.Select(r => r.id));
                 PlaneId = planeLevels.Min();
             }
-            // Ids 1-6 are the resources of user_info (MainCharacter.GetItemNum); items are the rows after them.
+            // Ids 1-6 are the resources of user_info (MainCharacter.GetItemNum); items are the rows after them, but for the
+            // cards (items with a compound_id), which the recruit chests give.
             var items = Load<item.tb>(content, "item");
             if (items != null)
-                StartItems = items.@base.Select(b => b.id).Where(id => id > 6).Take(3).ToList();
+            {
+                StartItems = items.@base.Where(b => b.id > 6 && b.compound_id == 0).Select(b => b.id).Take(3).ToList();
+                items.@base.Where(b => b.compound_id != 0).ToList().ForEach(b => cards[b.id] = b.compound_id);
+            }
             var map = Load<worldmap.tb>(content, "worldmap");
             if (map != null)
             {
@@ -93,6 +98,9 @@ namespace LocalServer
 
         public bool ShipExists(uint id) => shipLevels?.Contains(id) ?? id % 100 <= 10;
         public bool PlaneExists(uint id) => planeLevels?.Contains(id) ?? false;
+
+        // The cards of a unit: items whose compound_id is a level of the same plane or ship model (level id / 100).
+        public IEnumerable<uint> Cards(uint level) => cards.Where(c => c.Value / 100 == level / 100).Select(c => c.Key);
 
         // A new player's (or an NPC target's) fleet: the airship with its hangars, and one ship of each other model.
         public home_info NewHome()
