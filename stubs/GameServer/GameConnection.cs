@@ -436,7 +436,7 @@ namespace LocalServer
         }
 
         // A table object's ships, an NPC fleet until they are set.
-        home_info Ships(WorldObject o) => o == null ? server.Tables.NewHome() : o.Home ?? (o.Home = server.Tables.NewHome());
+        home_info Ships(WorldObject o) => o == null ? server.Tables.NpcHome() : o.Home ?? (o.Home = server.Tables.NpcHome());
 
         // The object's ships stand at the places the request carries; ships left out of it leave.
         void Station(home_info home, IEnumerable<PBShip.set_info> sets)

@@ -20,7 +20,7 @@ namespace LocalServer
 
     public class Tables
     {
-        public uint AirshipId = 101, CarryNum = 2, PlaneId;
+        public uint AirshipId = 101, CarryNum = 2, PlaneId, PlaneSkill;
         public List<uint> StartItems = new List<uint> { 7, 8 };
         public List<uint> StartShips = new List<uint> { 201, 301, 401 };
         public readonly List<WorldObject> World = new List<WorldObject>();
@@ -36,8 +36,9 @@ namespace LocalServer
                 var baseType = new Dictionary<uint, uint>();
                 ships.ship_base.ForEach(b => baseType[b.id] = b.type);
                 shipLevels = new HashSet<uint>(ships.model_levelup.Select(r => r.id));
-                // The lowest level of each ship model; type 1 (ShipType.AircraftCarrier) is the airship.
-                var firsts = ships.model_levelup.GroupBy(r => r.shipid).Select(g => g.OrderBy(r => r.level).ThenBy(r => r.id).First()).OrderBy(r => r.id).ToList();
+                // The lowest level of each ship model; type 1 (ShipType.AircraftCarrier) is the airship. The hero skill's
+                // ship (ConstTable.SKillShipLevelID) is no player's.
+                var firsts = ships.model_levelup.Where(r => r.id != ConstTable.SKillShipLevelID).GroupBy(r => r.shipid).Select(g => g.OrderBy(r => r.level).ThenBy(r => r.id).First()).OrderBy(r => r.id).ToList();
                 var carrier = firsts.FirstOrDefault(r => baseType.TryGetValue(r.shipid, out uint t) && t == 1) ?? firsts[0];
                 AirshipId = carrier.id;
                 CarryNum = carrier.carry_num;
@@ -48,6 +49,9 @@ namespace LocalServer
             {
                 planeLevels = new HashSet<uint>(planes.levelup.Select(r => r.id));
                 PlaneId = planeLevels.Min();
+                // The plane's normal attack (its base's normal_skill, at level 1), as the unlocked plane carries it.
+                uint skill = planes.@base.Find(b => b.id == PlaneId / 100)?.normal_skill ?? 0;
+                PlaneSkill = skill == 0 ? 0 : skill * 100 + 1;
             }
             // Ids 1-6 are the resources of user_info (MainCharacter.GetItemNum); items are the rows after them, but for the
             // cards (items with a compound_id), which the recruit chests give.
@@ -109,9 +113,24 @@ namespace LocalServer
             for (uint i = 1; i <= CarryNum; i++)
                 home.airship.hangars.Add(new hangar_info { uuid = i, planeId = PlaneId, num = PlaneId == 0 ? 0u : 2u });
             if (PlaneId != 0)
+            {
                 home.airship.unlockPlanes.Add(new unlockPlaneInfo { planeId = PlaneId, isUse = true });
+                if (PlaneSkill != 0)
+                    home.airship.unlockPlanes[0].skillInfos.Add(new skill_info { id = PlaneSkill });
+            }
             for (int i = 0; i < StartShips.Count; i++)
                 home.ships.Add(new ship_info { uuid = (uint)(i + 2), id = StartShips[i] });
+            return home;
+        }
+
+        // An NPC fleet, placed as a fight shows it (ship_info.pos): the airship in the middle, the other ships on either
+        // side, 60 apart.
+        public home_info NpcHome()
+        {
+            home_info home = NewHome();
+            home.airship.shipInfo.pos = new vector3();
+            for (int i = 0; i < home.ships.Count; i++)
+                home.ships[i].pos = new vector3 { x = (i % 2 == 0 ? -60 : 60) * (i / 2 + 1) };
             return home;
         }
     }
