@@ -50,13 +50,23 @@ public static class Program
 		if (portal != null)
 			WWW.Redirects[ConstTable.PortalURL()] = portal;
 
-		// Engine scenes are not written: each scene the game loads by name is its root object, a SceneRoot with the scene's
-		// id. The first scene, Initialize (also loaded by GameManager.ReInit), holds the Initialize component instead: its
-		// Awake creates SceneManager and GameManager, which a SceneRoot's Start needs.
-		foreach (SceneID id in Enum.GetValues(typeof(SceneID)))
-			PlayerLoop.SceneBuilders[id.ToString()] = () => new GameObject("SceneRoot").AddComponent<SceneRoot>().CurrentSceneID = id;
-		PlayerLoop.SceneBuilders[SceneID.Initialize.ToString()] = () => new GameObject("Initialize").AddComponent<Initialize>();
+		AddScenes();
 		Application.LoadLevel(SceneID.Initialize.ToString());
+	}
+
+	// Engine scenes are not written: each scene the game loads by name is its root object, a SceneRoot with the scene's id,
+	// and the scene's MapScene (a visible singleton of one scene, which a kept scene shown again uses without creating it).
+	// The first scene, Initialize (also loaded by GameManager.ReInit), holds the Initialize component instead: its Awake
+	// creates SceneManager and GameManager, which a SceneRoot's Start needs.
+	public static void AddScenes()
+	{
+		foreach (SceneID id in Enum.GetValues(typeof(SceneID)))
+			PlayerLoop.SceneBuilders[id.ToString()] = () =>
+			{
+				new GameObject("MapScene").AddComponent<MapScene>();
+				new GameObject("SceneRoot").AddComponent<SceneRoot>().CurrentSceneID = id;
+			};
+		PlayerLoop.SceneBuilders[SceneID.Initialize.ToString()] = () => new GameObject("Initialize").AddComponent<Initialize>();
 	}
 
 	// One input step per frame; a line becomes its steps when the ones before it are done.

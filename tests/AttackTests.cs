@@ -31,14 +31,6 @@ public class AttackTests : IDisposable
         server?.Stop();
     }
 
-    static T Visit<T>(SceneID id) where T : SceneBase
-    {
-        SceneManager.Instance.SetNextScene(id);
-        Assert.True(GameHost.Until(30, () => SceneManager.Instance.CurrentScene is T && SceneManager.Instance.LoadingOver), id + " not loaded");
-        GameHost.Frames(1.5f);
-        return (T)SceneManager.Instance.CurrentScene;
-    }
-
     // One finger from a to b over five frames, as the player feeds a drag.
     static void Drag(Vector3 a, Vector3 b)
     {
@@ -57,24 +49,13 @@ public class AttackTests : IDisposable
     // Lua and the player do. Returns the fight report when it is back; shipsHP holds the ships' HP then.
     PBFight.replay_info Fight()
     {
-        GameHost.Reset();
-        Application.dataPath = GameHost.PlayerContent();
-        GameHost.Bundle("scripts.xab", "scripts.asset", "ScriptAsset\nscripts[0].path = Main.lua\nscripts[0].data = @main.lua", "main.lua", HeaderLua);
-        foreach (SceneID id in new[] { SceneID.Attack, SceneID.Replay })
-            PlayerLoop.SceneBuilders[id.ToString()] = () => new GameObject("SceneRoot").AddComponent<SceneRoot>().CurrentSceneID = id;
-        SceneManager.Create();
-        GameManager.Create();
-        ResourcesManager.Instance.StartCoroutine(ResourcesManager.Instance.LoadSystemBaseDataAysn());
-        Assert.True(GameHost.Until(30, () => ResourcesManager.Instance.SystemLoadingState.state == LoadingState.InitializingOK), "data not loaded");
-        server = new GameServer(GameHost.FreePort(), 0, Path.Combine(Application.dataPath, "assets"), ConstTable.CurrentVersion);
-        server.Start();
-        Assert.True(GameHost.Login(server), "no validation_end");
+        server = GameHost.StartShipped(HeaderLua);
         uint island = server.Tables.World[0].Id;   // below 128: a one-byte varint
         GameManager.Instance.NetConnector.Send("PBMap.lookup_req", new LuaStringBuffer(new byte[] { 8, (byte)island }));
         GameManager.Instance.NetConnector.Send("PBFight.fight_req", new LuaStringBuffer(new byte[] { 8, (byte)island }));
         Assert.True(GameHost.Until(10, () => GameManager.Instance.MapHandler.fight != null), "no fight_ack");
 
-        AttackScene attack = Visit<AttackScene>(SceneID.Attack);
+        AttackScene attack = GameHost.Visit<AttackScene>(SceneID.Attack, 1.5f);
         Assert.NotNull(attack.SceneCameraControl.cameraT.GetComponent<Animation>()["Shake"]);
         attack.SetState(AttackScene.STATE.kAttacking);
         attack.GameStart();
@@ -126,7 +107,7 @@ public class AttackTests : IDisposable
     {
         Fight();
 
-        ReplayScene replay = Visit<ReplayScene>(SceneID.Replay);
+        ReplayScene replay = GameHost.Visit<ReplayScene>(SceneID.Replay, 1.5f);
         replay.GameStart();
         Assert.True(GameHost.Until(60, () => replay.isGameOver()), "replay not over");
         Assert.Equal(shipsHP, replay.SceneShips.ToDictionary(s => s.ThisID, s => s.HP));

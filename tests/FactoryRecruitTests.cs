@@ -17,29 +17,12 @@ public class FactoryRecruitTests : IDisposable
         server?.Stop();
     }
 
-    // The shipped content as the app's folder (Main.lua from the writable folder when given), its data loaded as
-    // Initialize loads it, a login, then the scene loaded through SceneRoot (Recruit with the chests of recruitType), up to
-    // its AfterSceneLoad.
+    // The shipped content, a login, then the scene loaded through SceneRoot (Recruit with the chests of recruitType).
     T Load<T>(SceneID id, string mainLua = null, int recruitType = 0) where T : SceneBase
     {
-        GameHost.Reset();
-        Application.dataPath = GameHost.PlayerContent();
-        if (mainLua != null)
-            GameHost.Bundle("scripts.xab", "scripts.asset", "ScriptAsset\nscripts[0].path = Main.lua\nscripts[0].data = @main.lua", "main.lua", mainLua);
-        PlayerLoop.SceneBuilders[id.ToString()] = () => new GameObject("SceneRoot").AddComponent<SceneRoot>().CurrentSceneID = id;
-        SceneManager.Create();
-        GameManager.Create();
-        ResourcesManager.Instance.StartCoroutine(ResourcesManager.Instance.LoadSystemBaseDataAysn());
-        Assert.True(GameHost.Until(30, () => ResourcesManager.Instance.SystemLoadingState.state == LoadingState.InitializingOK), "data not loaded");
-        server = new GameServer(GameHost.FreePort(), 0, Path.Combine(Application.dataPath, "assets"), ConstTable.CurrentVersion);
-        server.Start();
-        Assert.True(GameHost.Login(server), "no validation_end");
-
+        server = GameHost.StartShipped(mainLua);
         MainCharacter.Instance.SetRecruitType(recruitType);
-        SceneManager.Instance.SetNextScene(id);
-        Assert.True(GameHost.Until(30, () => SceneManager.Instance.CurrentScene is T && SceneManager.Instance.LoadingOver
-            && SceneManager.Instance.CurrentScene.AllSceneDataLoaded), id + " not loaded");
-        return (T)SceneManager.Instance.CurrentScene;
+        return GameHost.Visit<T>(id, 0f);
     }
 
     // Job: Factory loads new_chuanwu.xml with the shipped content: the ship view with its camera rig, where a ship is

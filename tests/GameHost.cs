@@ -23,11 +23,46 @@ static class GameHost
         Application.dataPath = Path.Combine(Root, "app");
         Directory.CreateDirectory(Application.persistentDataPath);
         if (mainLua != null)
-            Bundle("scripts.xab", "scripts.asset", "ScriptAsset\nscripts[0].path = Main.lua\nscripts[0].data = @main.lua", "main.lua", mainLua);
+            Scripts(mainLua);
         SceneManager.Create();
         GameManager.Create();
         if (mainLua != null)
             LuaScriptMgr.Instance.DoFile("Main.lua");
+    }
+
+    // The shipped content as the app's folder (Main.lua from the writable folder when given) and the player's scenes;
+    // the data loaded as Initialize loads it, the server stand-in on that content, and a login to it.
+    public static LocalServer.GameServer StartShipped(string mainLua = null)
+    {
+        Reset();
+        Application.dataPath = PlayerContent();
+        if (mainLua != null)
+            Scripts(mainLua);
+        Program.AddScenes();
+        SceneManager.Create();
+        GameManager.Create();
+        ResourcesManager.Instance.StartCoroutine(ResourcesManager.Instance.LoadSystemBaseDataAysn());
+        Xunit.Assert.True(Until(30, () => ResourcesManager.Instance.SystemLoadingState.state == LoadingState.InitializingOK), "data not loaded");
+        var server = new LocalServer.GameServer(FreePort(), 0, Path.Combine(Application.dataPath, "assets"), ConstTable.CurrentVersion);
+        server.Start();
+        Xunit.Assert.True(Login(server), "no validation_end");
+        return server;
+    }
+
+    // SetNextScene(id) through the level's SceneRoot, until the scene's load is over; then the given seconds of frames.
+    public static T Visit<T>(SceneID id, float seconds = 0.1f) where T : SceneBase
+    {
+        SceneManager.Instance.SetNextScene(id);
+        Xunit.Assert.True(Until(30, () => SceneManager.Instance.CurrentScene is T && SceneManager.Instance.LoadingOver
+            && SceneManager.Instance.CurrentScene.AllSceneDataLoaded), id + " not loaded");
+        Frames(seconds);
+        return (T)SceneManager.Instance.CurrentScene;
+    }
+
+    // The writable folder's scripts bundle with this Main.lua.
+    static void Scripts(string mainLua)
+    {
+        Bundle("scripts.xab", "scripts.asset", "ScriptAsset\nscripts[0].path = Main.lua\nscripts[0].data = @main.lua", "main.lua", mainLua);
     }
 
     // Clears what an earlier test left and starts a fresh player loop over an empty writable folder.

@@ -17,33 +17,11 @@ public class HomeTests : IDisposable
         server?.Stop();
     }
 
-    // The shipped content as the app's folder (Main.lua from the writable folder when given), its data
-    // loaded as Initialize loads it, a login, then Home loaded through SceneRoot.
+    // The shipped content, a login, then Home loaded through SceneRoot.
     HomeScene LoadHome(string mainLua = null)
     {
-        GameHost.Reset();
-        Application.dataPath = GameHost.PlayerContent();
-        if (mainLua != null)
-            GameHost.Bundle("scripts.xab", "scripts.asset", "ScriptAsset\nscripts[0].path = Main.lua\nscripts[0].data = @main.lua", "main.lua", mainLua);
-        foreach (SceneID id in new[] { SceneID.Home, SceneID.Login })
-            PlayerLoop.SceneBuilders[id.ToString()] = () => new GameObject("SceneRoot").AddComponent<SceneRoot>().CurrentSceneID = id;
-        SceneManager.Create();
-        GameManager.Create();
-        ResourcesManager.Instance.StartCoroutine(ResourcesManager.Instance.LoadSystemBaseDataAysn());
-        Assert.True(GameHost.Until(30, () => ResourcesManager.Instance.SystemLoadingState.state == LoadingState.InitializingOK), "data not loaded");
-        server = new GameServer(GameHost.FreePort(), 0, Path.Combine(Application.dataPath, "assets"), ConstTable.CurrentVersion);
-        server.Start();
-        Assert.True(GameHost.Login(server), "no validation_end");
-
-        return Visit<HomeScene>(SceneID.Home);
-    }
-
-    static T Visit<T>(SceneID id) where T : SceneBase
-    {
-        SceneManager.Instance.SetNextScene(id);
-        Assert.True(GameHost.Until(30, () => SceneManager.Instance.CurrentScene is T && SceneManager.Instance.LoadingOver), id + " not loaded");
-        GameHost.Frames(0.1f);
-        return (T)SceneManager.Instance.CurrentScene;
+        server = GameHost.StartShipped(mainLua);
+        return GameHost.Visit<HomeScene>(SceneID.Home);
     }
 
     // Job: Home loads with the shipped content: the carrier and the ships of the active formation stand at
@@ -73,18 +51,22 @@ public class HomeTests : IDisposable
     }
 
     // Job (#16): SetNextScene(Home) brings Lua's afterSceneLoad("HomeScene") once, with g_ARDGPAHelper set
-    // after it; a second visit to Home, after another scene, does not bring it again.
+    // after it; a second visit to Home, after another battle scene's level, shows the kept scene again (its
+    // activation runs to the level-up check it asks Lua for) and does not bring afterSceneLoad again.
     [Fact]
     public void HomeIsAfterLoadedOnceAcrossVisits()
     {
-        LoadHome("homeLoads = 0\nfunction afterSceneLoad(name) if name == 'HomeScene' then homeLoads = homeLoads + 1 end end\n"
-            + "function HomeLoads() return homeLoads, g_ARDGPAHelper end");
+        LoadHome("homeLoads, shown = 0, 0\nfunction afterSceneLoad(name) if name == 'HomeScene' then homeLoads = homeLoads + 1 end end\n"
+            + "function SceneLuaBridgeCall(scene, name) if name == 'ShowUserLevelUp' then shown = shown + 1 end end\n"
+            + "function HomeLoads() return homeLoads, g_ARDGPAHelper, shown end");
         object[] after = LuaScriptMgr.Instance.CallLuaFunction("HomeLoads");
         Assert.Equal(1.0, after[0]);
         Assert.Same(GPAUnityHelper.Instance, after[1]);
 
-        Visit<LoginScene>(SceneID.Login);
-        Visit<HomeScene>(SceneID.Home);
-        Assert.Equal(1.0, LuaScriptMgr.Instance.CallLuaFunction("HomeLoads")[0]);
+        GameHost.Visit<FactoryScene>(SceneID.Factory);
+        GameHost.Visit<HomeScene>(SceneID.Home);
+        after = LuaScriptMgr.Instance.CallLuaFunction("HomeLoads");
+        Assert.Equal(1.0, after[0]);
+        Assert.Equal(2.0, after[2]);
     }
 }

@@ -33,21 +33,10 @@ public class PortTests : IDisposable
         server?.Stop();
     }
 
-    // The shipped content as the app's folder, its data loaded as Initialize loads it, and a login.
+    // The shipped content and a login.
     void Start()
     {
-        GameHost.Reset();
-        Application.dataPath = GameHost.PlayerContent();
-        GameHost.Bundle("scripts.xab", "scripts.asset", "ScriptAsset\nscripts[0].path = Main.lua\nscripts[0].data = @main.lua", "main.lua", MainLua);
-        foreach (SceneID id in new[] { SceneID.Port, SceneID.IsLandManage, SceneID.NpcHomeEditor, SceneID.Login })
-            PlayerLoop.SceneBuilders[id.ToString()] = () => new GameObject("SceneRoot").AddComponent<SceneRoot>().CurrentSceneID = id;
-        SceneManager.Create();
-        GameManager.Create();
-        ResourcesManager.Instance.StartCoroutine(ResourcesManager.Instance.LoadSystemBaseDataAysn());
-        Assert.True(GameHost.Until(30, () => ResourcesManager.Instance.SystemLoadingState.state == LoadingState.InitializingOK), "data not loaded");
-        server = new GameServer(GameHost.FreePort(), 0, Path.Combine(Application.dataPath, "assets"), ConstTable.CurrentVersion);
-        server.Start();
-        Assert.True(GameHost.Login(server), "no validation_end");
+        server = GameHost.StartShipped(MainLua);
     }
 
     // The stand-in's first world object of the type (from the shipped worldmap table), looked up by the
@@ -65,11 +54,9 @@ public class PortTests : IDisposable
 
     static T Visit<T>(SceneID id) where T : ShipFormationEditorScene
     {
-        SceneManager.Instance.SetNextScene(id);
-        Assert.True(GameHost.Until(30, () => SceneManager.Instance.CurrentScene is T && SceneManager.Instance.LoadingOver), id + " not loaded");
-        GameHost.Frames(0.1f);
+        T scene = GameHost.Visit<T>(id);
         Assert.EndsWith(typeof(T).Name + " ", (string)LuaScriptMgr.Instance.CallLuaFunction("Lua")[0]);
-        return (T)SceneManager.Instance.CurrentScene;
+        return scene;
     }
 
     // The target's carrier and ships stand in the scene at the places it gives (or found for them).
