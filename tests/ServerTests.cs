@@ -23,6 +23,7 @@ public class ServerTests : IDisposable
     public void Dispose()
     {
         GameServer.PurchasesPaid = false;
+        PlayerLoop.SceneBuilders.Remove("Initialize");
         if (GameManager.Instance != null) GameManager.Instance.NetConnector.Close();
         server?.Stop();
     }
@@ -91,6 +92,21 @@ public class ServerTests : IDisposable
         helper.SendMessage("VerifyProductReceiptData", "p#1#order-2");
         Assert.True(GameHost.Until(10, () => "p#1#order-2".Equals(LuaScriptMgr.Instance.CallLuaFunction("Paid")[0])), "not paid");
         Assert.Equal("order-2", MainCharacter.Instance.orderId);
+    }
+
+    // Job: a validation request of an account that no HTTP login gave is refused, and LoginCommonHandler restarts
+    // the game (ReInit loads Initialize again).
+    [Fact]
+    public void UnknownAccountsLoginRestartsTheGame()
+    {
+        GameHost.Start(Main);
+        server = new GameServer(GameHost.FreePort(), 0, null, ConstTable.CurrentVersion);
+        server.Start();
+        bool reloaded = false;
+        PlayerLoop.SceneBuilders["Initialize"] = () => reloaded = true;
+        GameHost.Connect(GameManager.Instance.NetConnector, server, "stranger");
+        Assert.True(GameHost.Until(10, () => reloaded), "no restart");
+        Assert.Null(GameManager.Instance);
     }
 
     // Job: the account logging in on a second connection kicks the first client; CommandCommandHandler keeps
