@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using LocalServer;
 using LuaInterface;
 using UnityEngine;
