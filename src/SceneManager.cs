@@ -232,16 +232,15 @@ public class SceneManager : UnityAllSceneSingleton<SceneManager>
 
     private void Update()
     {
+        bool levelLoaded = _loadingOperation != null && _loadingOperation.isDone && CurrSceneID == _nextSceneID && CurrentScene != null;
         // Scenes whose OnLoadScene returns false finish in a coroutine; once it is done (LoadSync set, or the load it
         // reports has reached 100) the scene gets its AfterSceneLoad, once.
-        if (_loadingOperation != null && _loadingOperation.isDone && CurrSceneID == _nextSceneID && CurrentScene != null
-            && !CurrentScene.AllSceneDataLoaded && (CurrentScene.LoadSync || _loadingProcess >= 100))
+        if (levelLoaded && !CurrentScene.AllSceneDataLoaded && (CurrentScene.LoadSync || _loadingProcess >= 100))
         {
             CurrentScene.AfterSceneLoad();
         }
         // Scenes that never report 100 are done once the level is loaded and their data is in.
-        if (!LoadingOver && _loadingOperation != null && _loadingOperation.isDone && CurrSceneID == _nextSceneID
-            && CurrentScene != null && CurrentScene.AllSceneDataLoaded)
+        if (!LoadingOver && levelLoaded && CurrentScene.AllSceneDataLoaded)
         {
             UpdateLoadingState(100);
         }

@@ -254,7 +254,7 @@ namespace LocalServer
                     MoveGuildShip(r);
                     return true;
                 case island_fmt_set_req r:
-                    WorldObject island = server.Tables.World.Find(o => o.Id == r.objectId && o.Type == object_type.ot_island);
+                    WorldObject island = FindObject(r.objectId, object_type.ot_island);
                     if (island != null)
                     {
                         Station(Ships(island), r.sets.mysets.Concat(r.sets.osets).Select(s => new PBShip.set_info { uuid = s.uuid, pos = s.pos }));
@@ -419,7 +419,7 @@ namespace LocalServer
         // A port lookup answers for a port only; anything else is no target.
         void PortLookup(PBPort.port_lookup_req r)
         {
-            WorldObject port = server.Tables.World.Find(o => o.Id == r.objectId && o.Type == object_type.ot_port);
+            WorldObject port = FindObject(r.objectId, object_type.ot_port);
             if (port == null)
                 Send(new PBPort.port_lookup_ack { ret = Ret.er_notarget, objectId = r.objectId, teamId = r.teamId });
             else
@@ -429,11 +429,14 @@ namespace LocalServer
         // A port's defence takes the places the request carries.
         void PortFormation(PBPort.port_fmt_set_req r)
         {
-            WorldObject port = server.Tables.World.Find(o => o.Id == r.objectId && o.Type == object_type.ot_port);
+            WorldObject port = FindObject(r.objectId, object_type.ot_port);
             if (port != null)
                 Station(Ships(port), r.sets.Select(s => new PBShip.set_info { uuid = s.uuid, pos = s.pos }));
             Send(new PBPort.port_fmt_set_ack { ret = port == null ? Ret.er_notarget : Ret.ok });
         }
+
+        // The table object of that id and type, or null.
+        WorldObject FindObject(uint id, object_type type) => server.Tables.World.Find(o => o.Id == id && o.Type == type);
 
         // A table object's ships, an NPC fleet until they are set.
         home_info Ships(WorldObject o) => o == null ? server.Tables.NpcHome() : o.Home ?? (o.Home = server.Tables.NpcHome());

@@ -82,11 +82,11 @@ namespace LocalServer
                 Home = tables.NewHome(),
                 Pos = new vector2 { x = tables.Spawn.x, y = tables.Spawn.y },
             };
-            // The airship in the middle of the formation zone, the other ships on either side, 60 apart (clear of each other's cells).
+            // The airship in the middle of the formation zone, the other ships at their fleet places.
             var fmt = new fmt_infos { fmtId = 0 };
             fmt.setInfos.Add(new set_info { uuid = p.Home.airship.shipInfo.uuid, pos = new vector3() });
             for (int i = 0; i < p.Home.ships.Count; i++)
-                fmt.setInfos.Add(new set_info { uuid = p.Home.ships[i].uuid, pos = new vector3 { x = (i % 2 == 0 ? -60 : 60) * (i / 2 + 1) } });
+                fmt.setInfos.Add(new set_info { uuid = p.Home.ships[i].uuid, pos = Tables.FleetPlace(i) });
             p.Formations.Add(fmt);
             p.Items.AddRange(tables.StartItems.Select(i => new PBItem.itemInfo { itemId = i, itemCount = 5 }));
             GameServer.Log("player " + id + " '" + name + "' created: airship " + p.Home.airship.shipInfo.id + ", ships " + string.Join(",", p.Home.ships.Select(s => s.id)) + ", items " + string.Join(",", tables.StartItems));

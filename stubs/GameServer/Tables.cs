@@ -123,15 +123,18 @@ namespace LocalServer
             return home;
         }
 
-        // An NPC fleet, placed as a fight shows it (ship_info.pos): the airship in the middle, the other ships on either
-        // side, 60 apart.
+        // An NPC fleet, placed as a fight shows it (ship_info.pos): the airship in the middle, the others at FleetPlace.
         public home_info NpcHome()
         {
             home_info home = NewHome();
             home.airship.shipInfo.pos = new vector3();
             for (int i = 0; i < home.ships.Count; i++)
-                home.ships[i].pos = new vector3 { x = (i % 2 == 0 ? -60 : 60) * (i / 2 + 1) };
+                home.ships[i].pos = FleetPlace(i);
             return home;
         }
+
+        // The place of a fleet's i-th ship beside its airship (at the origin): on either side, 60 apart (clear of each
+        // other's cells).
+        public static vector3 FleetPlace(int i) => new vector3 { x = (i % 2 == 0 ? -60 : 60) * (i / 2 + 1) };
     }
 }

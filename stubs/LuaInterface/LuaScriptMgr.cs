@@ -448,9 +448,9 @@ namespace LuaInterface
 		}
 
 		// A public field, property or method named by argument 2 on the type of the object at 1, if that type has no wrap of its own.
-		static MemberInfo Reflected(IntPtr L)
+		static MemberInfo Reflected(IntPtr L, out object o)
 		{
-			object o = GetLuaObject(L, 1);
+			o = GetLuaObject(L, 1);
 			if (o == null || Instance.wrapped.Contains(o.GetType())) return null;
 			MemberInfo[] m = o.GetType().GetMember(GetString(L, 2), BindingFlags.Public | BindingFlags.Instance);
 			return m.Length > 0 ? m[0] : null;
@@ -460,8 +460,7 @@ namespace LuaInterface
 		[MonoPInvokeCallback(typeof(LuaCSFunction))]
 		static int GetMember(IntPtr L)
 		{
-			MemberInfo m = Reflected(L);
-			object o = GetLuaObject(L, 1);
+			MemberInfo m = Reflected(L, out object o);
 			if (m is MethodInfo) { D.lua_pushboolean(L, 1); return 1; }
 			D.lua_pushboolean(L, 0);
 			if (m is FieldInfo f) PushVarObject(L, f.GetValue(o));
@@ -474,8 +473,7 @@ namespace LuaInterface
 		[MonoPInvokeCallback(typeof(LuaCSFunction))]
 		static int SetMember(IntPtr L)
 		{
-			MemberInfo m = Reflected(L);
-			object o = GetLuaObject(L, 1);
+			MemberInfo m = Reflected(L, out object o);
 			if (m is FieldInfo f) f.SetValue(o, GetNetObject(L, 3, f.FieldType));
 			else if (m is PropertyInfo p) p.SetValue(o, GetNetObject(L, 3, p.PropertyType), null);
 			else return 0;
