@@ -12,16 +12,6 @@ using Xunit;
 // level, whose SceneRoot creates and loads the scene; the game's Lua gives each unit its head-up bar.
 public class AttackTests : IDisposable
 {
-    const string HeaderLua = "import('GameObject'); import('BattleHeader'); import('UILuaBridge')\n"
-        + "function SceneUnitLuaBridgeCall(unit, name)\n"
-        + "  if name == 'AddUIHeader' then\n"
-        + "    local go = UnityEngine.GameObject.New('Header')\n"
-        + "    local h = go:AddComponent(BattleHeader.GetClassType())\n"
-        + "    h.luaBridge = go:AddComponent(UILuaBridge.GetClassType())\n"
-        + "    unit.BattleHeader = h\n"
-        + "  end\n"
-        + "end\n";
-
     GameServer server;
     Dictionary<uint, int> shipsHP;
 
@@ -49,7 +39,7 @@ public class AttackTests : IDisposable
     // Lua and the player do. Returns the fight report when it is back; shipsHP holds the ships' HP then.
     PBFight.replay_info Fight()
     {
-        server = GameHost.StartShipped(HeaderLua);
+        server = GameHost.StartShipped(GameHost.HeaderLua);
         uint island = server.Tables.World[0].Id;   // below 128: a one-byte varint
         GameManager.Instance.NetConnector.Send("PBMap.lookup_req", new LuaStringBuffer(new byte[] { 8, (byte)island }));
         GameManager.Instance.NetConnector.Send("PBFight.fight_req", new LuaStringBuffer(new byte[] { 8, (byte)island }));

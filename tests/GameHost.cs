@@ -15,6 +15,18 @@ using UnityEngine;
 // scripts bundle the game's loader reads and run as ResourcesManager does.
 static class GameHost
 {
+    // Main.lua's part that gives each battle unit its head-up bar when the unit asks for one (AddUIHeader), as the
+    // game's Lua does: a BattleHeader with its UILuaBridge.
+    public const string HeaderLua = "import('GameObject'); import('BattleHeader'); import('UILuaBridge')\n"
+        + "function SceneUnitLuaBridgeCall(unit, name)\n"
+        + "  if name == 'AddUIHeader' then\n"
+        + "    local go = UnityEngine.GameObject.New('Header')\n"
+        + "    local h = go:AddComponent(BattleHeader.GetClassType())\n"
+        + "    h.luaBridge = go:AddComponent(UILuaBridge.GetClassType())\n"
+        + "    unit.BattleHeader = h\n"
+        + "  end\n"
+        + "end\n";
+
     public static readonly string Root = Path.Combine(Path.GetTempPath(), "game-tests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
 
     public static void Start(string mainLua = null)

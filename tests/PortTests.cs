@@ -12,17 +12,10 @@ public class PortTests : IDisposable
 {
     // Main.lua: a unit's head-up bar (Port and IsLandManage ask Lua for one) made as the game's Lua makes it,
     // the scenes that Lua saw loaded and the ships it was told of on an editor save.
-    const string MainLua = "import('GameObject'); import('BattleHeader'); import('UILuaBridge')\n"
+    const string MainLua = GameHost.HeaderLua
         + "loaded, saved = '', 0\n"
         + "function afterSceneLoad(name) loaded = loaded .. name .. ' ' end\n"
         + "function SceneLuaBridgeCall(scene, name, unit) if name == 'OnSaveShip' then saved = saved + 1 end end\n"
-        + "function SceneUnitLuaBridgeCall(unit, name)\n"
-        + "  if name ~= 'AddUIHeader' then return end\n"
-        + "  local go = UnityEngine.GameObject.New('header')\n"
-        + "  local header = go:AddComponent(BattleHeader.GetClassType())\n"
-        + "  header.luaBridge = go:AddComponent(UILuaBridge.GetClassType())\n"
-        + "  unit.BattleHeader = header\n"
-        + "end\n"
         + "function Lua() return loaded, saved end";
 
     GameServer server;

@@ -32,11 +32,17 @@ public class ServerTests : IDisposable
     // a validation request with the account name (field 1) gets the login batch.
     void Login()
     {
+        StartServer();
+        player = server.Players.Login(Account);
+        Assert.True(GameHost.Login(server, Account), "no validation_end");
+    }
+
+    // The game started as Initialize does, and the server stand-in.
+    void StartServer()
+    {
         GameHost.Start(Main);
         server = new GameServer(GameHost.FreePort(), 0, null, ConstTable.CurrentVersion);
         server.Start();
-        player = server.Players.Login(Account);
-        Assert.True(GameHost.Login(server, Account), "no validation_end");
     }
 
     // Job: a login over 127.0.0.1 ends with the game's data ready, and the time sync sent after
@@ -99,9 +105,7 @@ public class ServerTests : IDisposable
     [Fact]
     public void UnknownAccountsLoginRestartsTheGame()
     {
-        GameHost.Start(Main);
-        server = new GameServer(GameHost.FreePort(), 0, null, ConstTable.CurrentVersion);
-        server.Start();
+        StartServer();
         bool reloaded = false;
         PlayerLoop.SceneBuilders["Initialize"] = () => reloaded = true;
         GameHost.Connect(GameManager.Instance.NetConnector, server, "stranger");
