@@ -21,6 +21,7 @@ public class SceneManager : UnityAllSceneSingleton<SceneManager>
     private int _loadingProcess;
     private SceneID _lastSceneID;
     private SceneID _nextSceneID;
+    private SceneBase _afterLoadScene;
 
     public uint _curShipUuid;
 
@@ -77,6 +78,7 @@ public class SceneManager : UnityAllSceneSingleton<SceneManager>
         _lastSceneID = CurrSceneID;
         _nextSceneID = id;
         _loadingProcess = 0;
+        _afterLoadScene = null;
         LoadingOver = false;
         ScreenShotToToTexture();
 
@@ -234,9 +236,10 @@ public class SceneManager : UnityAllSceneSingleton<SceneManager>
     {
         bool levelLoaded = _loadingOperation != null && _loadingOperation.isDone && CurrSceneID == _nextSceneID && CurrentScene != null;
         // Scenes whose OnLoadScene returns false finish in a coroutine; once it is done (LoadSync set, or the load it
-        // reports has reached 100) the scene gets its AfterSceneLoad, once.
-        if (levelLoaded && !CurrentScene.AllSceneDataLoaded && (CurrentScene.LoadSync || _loadingProcess >= 100))
+        // reports has reached 100) the scene gets its AfterSceneLoad, once a load, even when it throws.
+        if (levelLoaded && !CurrentScene.AllSceneDataLoaded && CurrentScene != _afterLoadScene && (CurrentScene.LoadSync || _loadingProcess >= 100))
         {
+            _afterLoadScene = CurrentScene;
             CurrentScene.AfterSceneLoad();
         }
         // Scenes that never report 100 are done once the level is loaded and their data is in.

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using GalvaTra;
 using LocalServer;
 using UnityEngine;
@@ -48,6 +49,28 @@ public class StartTests : IDisposable
         Assert.True(GameHost.Until(20, () => map.MyShip.State == WorldMapShip.ActionState.Idle && map.MyShip.GridPos == target
             && server.Players.ById(map.MyShip.ThisID).Pos.x == target.x), "no arrival");
         Assert.Equal(map.MapData.WorldGrid_To_WorldPositionCenter(target), map.MyShip.transform.position);
+    }
+
+    // Job: the tutorial's guided attack, as the game's Lua plays it with the guide on: on the guide map, the lookup
+    // WorldMapGuideScene makes for its second NPC (sea point 1002 of the shipped tables, echoed by the server stand-in)
+    // and its fight load the Attack scene against the guided fight file's fleet, with no enter sent.
+    [Fact]
+    public void GuidedAttackLoadsTheAttackSceneAgainstTheGuideFleet()
+    {
+        server = GameHost.StartShipped();
+        GuideObject.EnableGuide = true;
+        try
+        {
+            WorldMapGuideScene map = GameHost.Visit<WorldMapGuideScene>(SceneID.WorldMapGuide);
+            map.AttackShip_2();
+            map.FightShip_2();
+            Assert.True(GameHost.Until(10, () => GameManager.Instance.MapHandler.fight != null), "no fight_ack");
+            AttackScene attack = GameHost.Visit<AttackScene>(SceneID.Attack);
+            Assert.Equal(101u, attack.HomeInfo.airship.shipInfo.id);
+            Assert.Equal(new uint[] { 201 }, attack.HomeInfo.ships.Select(s => s.id));
+            Assert.False(server.Players.ById((uint)MainCharacter.Instance.userInfo.userId).InMap);
+        }
+        finally { GuideObject.EnableGuide = false; }
     }
 
     // A first run of the start with the shipped content and the server stand-in, past the licence to the Login scene.
