@@ -81,7 +81,7 @@ public class AttackTests : IDisposable
         Assert.Contains(BattleEventType.kPlaneLaunch, types);
         Assert.Contains(BattleEventType.kUseSkill, types);
         Assert.Contains(BattleEventType.kDamage, types);
-        Assert.Equal(new uint[] { 1 }, report.result.defencer_loss.ships);
+        Assert.Equal(new[] { GameManager.Instance.MapHandler.attack_info.target.airship.shipInfo.uuid }, report.result.defencer_loss.ships);
         Assert.True(report.result.attacker_totalHurt > 0);
         PBFight.replay_info saved;
         using (FileStream fs = File.OpenRead(Path.Combine(ResourcesManager.Instance.WriteablePath, ConstTable.FightData)))

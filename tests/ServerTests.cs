@@ -30,18 +30,18 @@ public class ServerTests : IDisposable
 
     // The game started as Initialize does, connected by its NetConnector; after the account's HTTP login,
     // a validation request with the account name (field 1) gets the login batch.
-    void Login()
+    void Login(string content = null)
     {
-        StartServer();
+        StartServer(content);
         player = server.Players.Login(Account);
         Assert.True(GameHost.Login(server, Account), "no validation_end");
     }
 
-    // The game started as Initialize does, and the server stand-in.
-    void StartServer()
+    // The game started as Initialize does, and the server stand-in (on the tables of the given content, if any).
+    void StartServer(string content = null)
     {
         GameHost.Start(Main);
-        server = new GameServer(GameHost.FreePort(), 0, null, ConstTable.CurrentVersion);
+        server = new GameServer(GameHost.FreePort(), 0, content, ConstTable.CurrentVersion);
         server.Start();
     }
 
@@ -151,5 +151,48 @@ public class ServerTests : IDisposable
         PBItem.itemInfo item = player.Items[0];
         Assert.True(item.itemId > 6);
         Assert.Equal(item.itemCount, MainCharacter.Instance.GetItemNum(item.itemId));
+    }
+
+    // Job: the player's own ship set into an island's garrison and a port's defence (the requests IsLandManageScene and
+    // PortScene send on a save) comes back from the later lookups at its place: one of the island's ships, an allied
+    // ship of the port; the NPC fleets it joins have uuids that none of the player's ships has.
+    [Fact]
+    public void PlayersShipJoinsAGarrisonAndAPortDefence()
+    {
+        Login(System.IO.Path.Combine(GameHost.PlayerContent(), "assets"));
+        uint island = server.Tables.World.Find(o => o.Type == PBMap.object_type.ot_island).Id;
+        uint port = server.Tables.World.Find(o => o.Type == PBMap.object_type.ot_port).Id;
+        PBCommon.ship_info mine = MainCharacter.Instance.homeInfo.ships[0];
+        PBCommon.home_info npc = LookUp(island).target;
+        Assert.DoesNotContain(npc.airship.shipInfo.uuid, MainCharacter.Instance.homeInfo.ships.ConvertAll(s => s.uuid));
+        Assert.DoesNotContain(mine.uuid, npc.ships.ConvertAll(s => s.uuid));
+        PBCommon.vector3 place = new PBCommon.vector3 { x = -105, z = 100 };
+
+        PBMap.island_fmt_set_req set = new PBMap.island_fmt_set_req { objectId = island, sets = new PBMap.island_fmt_infos() };
+        set.sets.mysets.Add(new PBMap.island_set_info { uuid = mine.uuid, pos = place, playerId = (uint)MainCharacter.Instance.userInfo.userId });
+        GameManager.Instance.NetConnector.Send(set, false);
+        PBCommon.ship_info garrison = Assert.Single(LookUp(island).target.ships);
+        Assert.Equal(new[] { mine.uuid, mine.id }, new[] { garrison.uuid, garrison.id });
+        Assert.Equal(place.x, garrison.pos.x);
+
+        PBPort.port_fmt_set_req portSet = new PBPort.port_fmt_set_req { objectId = port, teamId = 1 };
+        portSet.sets.Add(new PBPort.port_set_info { uuid = mine.uuid, pos = place, playerId = (uint)MainCharacter.Instance.userInfo.userId });
+        GameManager.Instance.NetConnector.Send(portSet, false);
+        PBCommon.ship_other_info ally = Assert.Single(LookUp(port).target.oships);
+        Assert.True(ally.fmt);
+        Assert.Equal(new[] { mine.uuid, mine.id }, new[] { ally.ship.uuid, ally.ship.id });
+        Assert.Equal(place.z, ally.ship.pos.z);
+    }
+
+    // A world object's lookup as the game requests it (a port's by port_lookup_req); its answer becomes MapHandler.attack_info.
+    PBMap.lookup_ack LookUp(uint id)
+    {
+        GameManager.Instance.MapHandler.attack_info = null;
+        if (server.Tables.World.Find(o => o.Id == id).Type == PBMap.object_type.ot_port)
+            GameManager.Instance.NetConnector.Send(new PBPort.port_lookup_req { objectId = id, teamId = 1 });
+        else
+            GameManager.Instance.NetConnector.Send("PBMap.lookup_req", new LuaStringBuffer(new byte[] { 8, (byte)id }));   // objectId
+        Assert.True(GameHost.Until(10, () => GameManager.Instance.MapHandler.attack_info != null), "no lookup answer");
+        return GameManager.Instance.MapHandler.attack_info;
     }
 }

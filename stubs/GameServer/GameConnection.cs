@@ -257,7 +257,7 @@ namespace LocalServer
                     WorldObject island = FindObject(r.objectId, object_type.ot_island);
                     if (island != null)
                     {
-                        Station(Ships(island), r.sets.mysets.Concat(r.sets.osets).Select(s => new PBShip.set_info { uuid = s.uuid, pos = s.pos }));
+                        Station(Ships(island), r.sets.mysets.Concat(r.sets.osets).Select(s => (s.uuid, s.pos, s.playerId)), false);
                         Send(new object_island { @base = Base(island), islandId = island.Key });
                     }
                     return true;
@@ -397,6 +397,11 @@ namespace LocalServer
                     a.cfgId = o?.CfgId ?? 0;
                     a.target = target?.Home ?? Ships(o);
                     return null;
+                case PBGuild.port_ships_ack a:
+                    // The ships a port's defence can take (PortScene.OtherShips): the player's own, as allied ships, on one page.
+                    a.ships.AddRange(player.Home.ships.Select(s => new ship_other_info { ship = s, name = info.userName, playerId = player.ObjectId }));
+                    a.totalPage = 1;
+                    return null;
                 case PBGuild.guild_home_ack a:
                     a.hasGuild = info.guildId != 0;
                     a.guildId = (uint)info.guildId;
@@ -431,7 +436,7 @@ namespace LocalServer
         {
             WorldObject port = FindObject(r.objectId, object_type.ot_port);
             if (port != null)
-                Station(Ships(port), r.sets.Select(s => new PBShip.set_info { uuid = s.uuid, pos = s.pos }));
+                Station(Ships(port), r.sets.Select(s => (s.uuid, s.pos, s.playerId)), true);
             Send(new PBPort.port_fmt_set_ack { ret = port == null ? Ret.er_notarget : Ret.ok });
         }
 
@@ -441,15 +446,25 @@ namespace LocalServer
         // A table object's ships, an NPC fleet until they are set.
         home_info Ships(WorldObject o) => o == null ? server.Tables.NpcHome() : o.Home ?? (o.Home = server.Tables.NpcHome());
 
-        // The object's ships stand at the places the request carries; ships left out of it leave.
-        void Station(home_info home, IEnumerable<PBShip.set_info> sets)
+        // The object's ships stand at the places the request carries; ships left out of it leave. A ship of the sending
+        // player (playerId 0 or its own) that the object lacks joins it: as one of its ships, or as an allied ship.
+        void Station(home_info home, IEnumerable<(uint uuid, vector3 pos, uint playerId)> sets, bool allied)
         {
-            List<PBShip.set_info> places = sets.ToList();
+            var places = sets.ToList();
             home.ships.RemoveAll(s => !places.Any(p => p.uuid == s.uuid));
             home.oships.ForEach(s => s.fmt = places.Any(p => p.uuid == s.ship.uuid));
-            foreach (PBShip.set_info place in places)
+            foreach (var place in places)
             {
                 ship_info ship = home.airship.shipInfo.uuid == place.uuid ? home.airship.shipInfo : home.ships.Find(s => s.uuid == place.uuid) ?? home.oships.Find(s => s.ship.uuid == place.uuid)?.ship;
+                ship_info mine = ship == null && (place.playerId == 0 || place.playerId == player.ObjectId) ? player.Ship(place.uuid) : null;
+                if (mine != null)
+                {
+                    ship = Serializer.DeepClone(mine);
+                    if (allied)
+                        home.oships.Add(new ship_other_info { ship = ship, name = player.Info.userName, playerId = player.ObjectId, fmt = true });
+                    else
+                        home.ships.Add(ship);
+                }
                 if (ship != null)
                     ship.pos = place.pos;
             }

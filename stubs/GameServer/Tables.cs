@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Threading;
 using PBCommon;
 using PBMap;
 
@@ -27,6 +28,7 @@ namespace LocalServer
         public readonly vector2 Spawn = new vector2 { x = 42, y = 42 };
         readonly HashSet<uint> shipLevels, planeLevels;
         readonly Dictionary<uint, uint> cards = new Dictionary<uint, uint>();
+        int npcUuid = 10000;
 
         public Tables(string content)
         {
@@ -124,12 +126,17 @@ namespace LocalServer
         }
 
         // An NPC fleet, placed as a fight shows it (ship_info.pos): the airship in the middle, the others at FleetPlace.
+        // Its ships get uuids of their own, above any player's (a player's fleet is numbered from 1).
         public home_info NpcHome()
         {
             home_info home = NewHome();
+            home.airship.shipInfo.uuid = (uint)Interlocked.Increment(ref npcUuid);
             home.airship.shipInfo.pos = new vector3();
             for (int i = 0; i < home.ships.Count; i++)
+            {
+                home.ships[i].uuid = (uint)Interlocked.Increment(ref npcUuid);
                 home.ships[i].pos = FleetPlace(i);
+            }
             return home;
         }
 
