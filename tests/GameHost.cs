@@ -164,6 +164,19 @@ static class GameHost
         net.Connect("127.0.0.1", server.TcpPort);
     }
 
+    // A world object's lookup as the game requests it (a port's by port_lookup_req, team 1); its answer becomes
+    // MapHandler.attack_info.
+    public static PBMap.lookup_ack LookUp(LocalServer.GameServer server, uint id)
+    {
+        GameManager.Instance.MapHandler.attack_info = null;
+        if (server.Tables.World.Find(o => o.Id == id).Type == PBMap.object_type.ot_port)
+            GameManager.Instance.NetConnector.Send(new PBPort.port_lookup_req { objectId = id, teamId = 1 });
+        else
+            GameManager.Instance.NetConnector.Send("PBMap.lookup_req", new LuaStringBuffer(new byte[] { 8, (byte)(id | 0x80), (byte)(id >> 7) }));   // objectId, a two-byte varint
+        Xunit.Assert.True(Until(10, () => GameManager.Instance.MapHandler.attack_info != null), "no lookup answer");
+        return GameManager.Instance.MapHandler.attack_info;
+    }
+
     // A loopback port nothing listens on, for the server stand-in.
     public static int FreePort()
     {

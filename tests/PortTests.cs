@@ -33,16 +33,10 @@ public class PortTests : IDisposable
     }
 
     // The stand-in's first world object of the type (from the shipped worldmap table), looked up by the
-    // game's request for it; its answer becomes MapHandler.attack_info.
+    // game's request for it.
     PBMap.lookup_ack LookUp(PBMap.object_type type)
     {
-        uint id = server.Tables.World.Find(o => o.Type == type).Id;
-        if (type == PBMap.object_type.ot_port)
-            GameManager.Instance.NetConnector.Send(new PBPort.port_lookup_req { objectId = id, teamId = 1 });
-        else
-            GameManager.Instance.NetConnector.Send("PBMap.lookup_req", new LuaStringBuffer(new byte[] { 8, (byte)(id | 0x80), (byte)(id >> 7) }));   // objectId, a two-byte varint
-        Assert.True(GameHost.Until(10, () => GameManager.Instance.MapHandler.attack_info?.objectId == id), "no lookup answer");
-        return GameManager.Instance.MapHandler.attack_info;
+        return GameHost.LookUp(server, server.Tables.World.Find(o => o.Type == type).Id);
     }
 
     static T Visit<T>(SceneID id) where T : ShipFormationEditorScene

@@ -163,7 +163,7 @@ public class ServerTests : IDisposable
         uint island = server.Tables.World.Find(o => o.Type == PBMap.object_type.ot_island).Id;
         uint port = server.Tables.World.Find(o => o.Type == PBMap.object_type.ot_port).Id;
         PBCommon.ship_info mine = MainCharacter.Instance.homeInfo.ships[0];
-        PBCommon.home_info npc = LookUp(island).target;
+        PBCommon.home_info npc = GameHost.LookUp(server, island).target;
         Assert.DoesNotContain(npc.airship.shipInfo.uuid, MainCharacter.Instance.homeInfo.ships.ConvertAll(s => s.uuid));
         Assert.DoesNotContain(mine.uuid, npc.ships.ConvertAll(s => s.uuid));
         PBCommon.vector3 place = new PBCommon.vector3 { x = -105, z = 100 };
@@ -171,28 +171,16 @@ public class ServerTests : IDisposable
         PBMap.island_fmt_set_req set = new PBMap.island_fmt_set_req { objectId = island, sets = new PBMap.island_fmt_infos() };
         set.sets.mysets.Add(new PBMap.island_set_info { uuid = mine.uuid, pos = place, playerId = (uint)MainCharacter.Instance.userInfo.userId });
         GameManager.Instance.NetConnector.Send(set, false);
-        PBCommon.ship_info garrison = Assert.Single(LookUp(island).target.ships);
+        PBCommon.ship_info garrison = Assert.Single(GameHost.LookUp(server, island).target.ships);
         Assert.Equal(new[] { mine.uuid, mine.id }, new[] { garrison.uuid, garrison.id });
         Assert.Equal(place.x, garrison.pos.x);
 
         PBPort.port_fmt_set_req portSet = new PBPort.port_fmt_set_req { objectId = port, teamId = 1 };
         portSet.sets.Add(new PBPort.port_set_info { uuid = mine.uuid, pos = place, playerId = (uint)MainCharacter.Instance.userInfo.userId });
         GameManager.Instance.NetConnector.Send(portSet, false);
-        PBCommon.ship_other_info ally = Assert.Single(LookUp(port).target.oships);
+        PBCommon.ship_other_info ally = Assert.Single(GameHost.LookUp(server, port).target.oships);
         Assert.True(ally.fmt);
         Assert.Equal(new[] { mine.uuid, mine.id }, new[] { ally.ship.uuid, ally.ship.id });
         Assert.Equal(place.z, ally.ship.pos.z);
-    }
-
-    // A world object's lookup as the game requests it (a port's by port_lookup_req); its answer becomes MapHandler.attack_info.
-    PBMap.lookup_ack LookUp(uint id)
-    {
-        GameManager.Instance.MapHandler.attack_info = null;
-        if (server.Tables.World.Find(o => o.Id == id).Type == PBMap.object_type.ot_port)
-            GameManager.Instance.NetConnector.Send(new PBPort.port_lookup_req { objectId = id, teamId = 1 });
-        else
-            GameManager.Instance.NetConnector.Send("PBMap.lookup_req", new LuaStringBuffer(new byte[] { 8, (byte)id }));   // objectId
-        Assert.True(GameHost.Until(10, () => GameManager.Instance.MapHandler.attack_info != null), "no lookup answer");
-        return GameManager.Instance.MapHandler.attack_info;
     }
 }
