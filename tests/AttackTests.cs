@@ -41,7 +41,7 @@ public class AttackTests : IDisposable
     {
         server = GameHost.StartShipped(GameHost.HeaderLua);
         uint island = server.Tables.World[0].Id;   // below 128: a one-byte varint
-        GameManager.Instance.NetConnector.Send("PBMap.lookup_req", new LuaStringBuffer(new byte[] { 8, (byte)island }));
+        GameHost.LookUp(server, island);
         GameManager.Instance.NetConnector.Send("PBFight.fight_req", new LuaStringBuffer(new byte[] { 8, (byte)island }));
         Assert.True(GameHost.Until(10, () => GameManager.Instance.MapHandler.fight != null), "no fight_ack");
 
