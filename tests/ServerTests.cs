@@ -155,7 +155,8 @@ public class ServerTests : IDisposable
 
     // Job: the player's own ship set into an island's garrison and a port's defence (the requests IsLandManageScene and
     // PortScene send on a save) comes back from the later lookups at its place: one of the island's ships, an allied
-    // ship of the port; the NPC fleets it joins have uuids that none of the player's ships has.
+    // ship of the port until a port set leaves it out; the NPC fleets it joins have uuids that none of the player's
+    // ships has.
     [Fact]
     public void PlayersShipJoinsAGarrisonAndAPortDefence()
     {
@@ -182,5 +183,9 @@ public class ServerTests : IDisposable
         Assert.True(ally.fmt);
         Assert.Equal(new[] { mine.uuid, mine.id }, new[] { ally.ship.uuid, ally.ship.id });
         Assert.Equal(place.z, ally.ship.pos.z);
+
+        portSet.sets.Clear();
+        GameManager.Instance.NetConnector.Send(portSet, false);
+        Assert.Empty(GameHost.LookUp(server, port).target.oships);
     }
 }

@@ -452,7 +452,7 @@ namespace LocalServer
         {
             var places = sets.ToList();
             home.ships.RemoveAll(s => !places.Any(p => p.uuid == s.uuid));
-            home.oships.ForEach(s => s.fmt = places.Any(p => p.uuid == s.ship.uuid));
+            home.oships.RemoveAll(s => !places.Any(p => p.uuid == s.ship.uuid));
             foreach (var place in places)
             {
                 ship_info ship = home.airship.shipInfo.uuid == place.uuid ? home.airship.shipInfo : home.ships.Find(s => s.uuid == place.uuid) ?? home.oships.Find(s => s.ship.uuid == place.uuid)?.ship;
