@@ -455,7 +455,7 @@ namespace LocalServer
             home.oships.RemoveAll(s => !places.Any(p => p.uuid == s.ship.uuid));
             foreach (var place in places)
             {
-                ship_info ship = home.airship.shipInfo.uuid == place.uuid ? home.airship.shipInfo : home.ships.Find(s => s.uuid == place.uuid) ?? home.oships.Find(s => s.ship.uuid == place.uuid)?.ship;
+                ship_info ship = Player.Ship(home, place.uuid) ?? home.oships.Find(s => s.ship.uuid == place.uuid)?.ship;
                 ship_info mine = ship == null && (place.playerId == 0 || place.playerId == player.ObjectId) ? player.Ship(place.uuid) : null;
                 if (mine != null)
                 {

@@ -26,7 +26,10 @@ namespace LocalServer
         public Timer GuildShipMoveEnd;
         public uint ObjectId => (uint)Info.userId;
 
-        public ship_info Ship(uint uuid) => Home.airship.shipInfo.uuid == uuid ? Home.airship.shipInfo : Home.ships.Find(s => s.uuid == uuid);
+        public ship_info Ship(uint uuid) => Ship(Home, uuid);
+
+        // A fleet's airship or ship of that uuid, or null.
+        public static ship_info Ship(home_info home, uint uuid) => home.airship.shipInfo.uuid == uuid ? home.airship.shipInfo : home.ships.Find(s => s.uuid == uuid);
     }
 
     public class Players
