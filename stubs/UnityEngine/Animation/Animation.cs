@@ -218,7 +218,7 @@ namespace UnityEngine
 		{
 			m_State = stateName;
 			var clip = runtimeAnimatorController == null ? null : Array.Find(runtimeAnimatorController.animationClips, c => c != null && string.Equals(c.name, stateName, StringComparison.OrdinalIgnoreCase));
-			m_Motion = clip == null ? null : new AnimationState { name = stateName, clip = clip, wrapMode = clip.wrapMode, enabled = true };
+			m_Motion = clip == null ? null : new AnimationState { name = stateName, clip = clip, wrapMode = clip.wrapMode != WrapMode.Default ? clip.wrapMode : WrapMode.Once, enabled = true };
 		}
 		public void SetTrigger(string name) { m_Triggers.Add(name); }
 		public void ResetTrigger(string name) { m_Triggers.Remove(name); }
@@ -227,7 +227,7 @@ namespace UnityEngine
 		void Update()
 		{
 			if (m_Motion != null && m_Motion.enabled)
-				Animation.Advance(m_GameObject, m_Motion, m_Motion.wrapMode != WrapMode.Default ? m_Motion.wrapMode : WrapMode.Once, Time.deltaTime * speed);
+				Animation.Advance(m_GameObject, m_Motion, m_Motion.wrapMode, Time.deltaTime * speed);
 		}
 	}
 }
