@@ -90,7 +90,7 @@ public class AdjustRoute : MonoBehaviour {
         }
         else if (_routeType == RouteType.FixedHeight)
         {
-            SetArrowWidth(fm.PlaneFMViewWidth);
+            SetArrowWidth(fm != null ? fm.PlaneFMViewWidth : _constWidth);
             Vector3 temp = Vector3.one;
             if (fm != null)
             {
