@@ -119,7 +119,6 @@ public class AssetBundleData
     {
         if (AssetbundleFile != null)
         {
-            UnityEngine.Object[] os = AssetbundleFile.LoadAllAssets();
             string[] names = AssetbundleFile.GetAllAssetNames();
             for (int i = 0; i < names.Length; i++)
             {
@@ -132,9 +131,8 @@ public class AssetBundleData
                 string fname = names[i].ToLower();
                 if (AssetbundleContents.ContainsKey(fname) == false)
                 {
-                    // Relies on LoadAllAssets and GetAllAssetNames returning the same count in
-                    // matching order.
-                    AssetbundleContents.Add(fname, os[i]);
+                    // Each name is loaded on its own so sub-assets cannot shift the pairing.
+                    AssetbundleContents.Add(fname, AssetbundleFile.LoadAsset(names[i]));
                 }
             }
         }
