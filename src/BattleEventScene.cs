@@ -728,9 +728,9 @@ public class BattleEventScene : BattleScene, AnimationEventHandler
             for (int i = 0; i < triggers.Count; i++)
             {
                 UnitTriggerItem item = triggers[i];
-                // Dictionary.Add throws when a ring buffer id is already in GlobalBuffer, so two
-                // live formations with the same ring buffer id fail here.
-                GlobalBuffer.Add(item.bufferid, item.level);
+                // A ring buffer id already in GlobalBuffer has its level replaced, so two live
+                // formations with the same ring buffer id share one entry.
+                GlobalBuffer[item.bufferid] = item.level;
                 for (int j = 0; j < ScenePlanes.Count; j++)
                 {
                     BattlePlane plane = ScenePlanes[j];
@@ -1280,7 +1280,7 @@ public class BattleEventScene : BattleScene, AnimationEventHandler
                 int mask = camera.cullingMask;
                 // The skill ship layer is added to the scene camera's mask so the effects on that
                 // layer are rendered.
-                mask |= LayerManager.SkillShip;
+                mask |= LayerManager.SkillShipMask;
                 camera.cullingMask = mask;
             }
         }
@@ -2038,7 +2038,7 @@ public class BattleEventScene : BattleScene, AnimationEventHandler
         }
 
         //随机展示一架出现过的飞机
-        if (id == 1)
+        if (id == 1 && battleplanes.Count > 0)
         {
             int randomIdx = UnityEngine.Random.Range(0, battleplanes.Count);
             float scale1 = DataManager.plane_base[battleplanes[randomIdx].PlaneData.planeId / 100].scale_recruit;
