@@ -508,11 +508,9 @@ public class BattlePlane : DamageUnit,SkillSystem.ISkillSystem,
 		Vector3 direction = oriAimPt - oriWorldPt;            //攻击单元指飞机的矢量
 		Vector3 vecA = direction.normalized;
 		float disAimCur = Vector3.Distance(ltWousPt1, oriAimPt);
-		// The angle comes out of Vector3.Angle in degrees, but Mathf.Cos and Mathf.Tan below take
-		// radians.
 		float angleCurAimTrue = Vector3.Angle(oriAimPt - oriWorldPt, ltWousPt1 - oriAimPt) - 90.0f;
-		Vector3 ltWousPtTrue = oriAimPt + disAimCur / (float)Mathf.Cos(angleCurAimTrue) * vecA
-								+ Mathf.Tan(angleCurAimTrue) * disAimCur * (ltWousPt1 - oriAimPt).normalized;
+		Vector3 ltWousPtTrue = oriAimPt + disAimCur / (float)Mathf.Cos(angleCurAimTrue * Mathf.Deg2Rad) * vecA
+								+ Mathf.Tan(angleCurAimTrue * Mathf.Deg2Rad) * disAimCur * (ltWousPt1 - oriAimPt).normalized;
 
 
 		var p1 = (oriAimPt + ltWousPt1) * 0.5f;
@@ -947,7 +945,7 @@ public class BattlePlane : DamageUnit,SkillSystem.ISkillSystem,
     }
     public skill.base_item normal_skill_data()
     {
-        return DataManager.skill_base[normal_skill_id()];
+        return DataManager.skill_base[DataManager.LevelID2BaseID(normal_skill_id())];
     }
 
     public override string HeaderOffsetInfo()
