@@ -385,6 +385,7 @@ public class BattleScene : SceneBase
     public T AddPathPoint<T>(Transform pathTran, object obj) where T : PathPointUint
     {
         T unit = AddBattleUnit<T>(pathTran);
+        _scenePathPoints.Add(unit);
         unit.LoadUnit(obj);
         return unit;
     }
