@@ -621,15 +621,17 @@ public class Bullet : DamageUnit
 					if (du != null && !du.IsDie && !du.Remove)
 					{
 						targets.Add(du);
-						// The cap applies in collider order, before any sort. With type 7 the
-						// nearest planes may be cut off.
-						if (targets.Count >= BaseData.max_damage_target) break;
+						// The cap applies in collider order, except for type 7, where it is
+						// applied after the sort by distance.
+						if (MagicData.type != 7 && targets.Count >= BaseData.max_damage_target) break;
 					}
 				}
 				//招惹风暴等单体BUFF需要打距离最近的
 				if (MagicData.type == 7 && null != targets && 1 < targets.Count)
 				{
 					targets.Sort(Compare);
+					int cap = Math.Max(1, (int)BaseData.max_damage_target);
+					if (targets.Count > cap) targets.RemoveRange(cap, targets.Count - cap);
 				}
 			}
 		}
