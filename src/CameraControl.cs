@@ -500,8 +500,8 @@ public class CameraControl : TouchListener
         if (Distance < minDisLimit + (minDistance - minDisLimit) / 2f)
         {
             Distance = minDistance;
-            // The snap target uses the stored x and y angles, not the axis's current rotation.
-            Quaternion qua = Quaternion.Euler(y, x, 0);
+            // The snap target keeps the current direction from the pivot to the axis.
+            Quaternion qua = Quaternion.LookRotation(thisT.position - cameraAxisT.position);
             Vector3 dir = new Vector3(0, 0, -Distance);
             Vector3 position = qua * dir + thisT.position;
             cameraAxisT.DOMove(position, 1.2f).SetUpdate(true).SetEase(Ease.OutQuart);
@@ -509,7 +509,7 @@ public class CameraControl : TouchListener
         else if (Distance > maxDisLimit + (maxDistance - maxDisLimit) / 2f)
         {
             Distance = maxDistance;
-            Quaternion qua = Quaternion.Euler(y, x, 0);
+            Quaternion qua = Quaternion.LookRotation(thisT.position - cameraAxisT.position);
             Vector3 dir = new Vector3(0, 0, -Distance);
             Vector3 position = qua * dir + thisT.position;
             cameraAxisT.DOMove(position, 1.2f).SetUpdate(true).SetEase(Ease.OutQuart);
