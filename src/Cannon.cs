@@ -732,7 +732,7 @@ public class Cannon : DamageUnit, ISkillSystem, INormlSkillSystem
             // Fire_Index counts shots fired so far and each shoot point gets an equal share of the
             // fire list; for example 6 fire slots and 2 points give 3 shots per point, so
             // Fire_Index 0 to 2 maps to point 0 and 3 to 5 to point 1.
-            int intervel = FireControlSys.Fire_Index / (FireControlSys.FireList.Count / _shootPoints.Count);
+            int intervel = FireControlSys.Fire_Index / Mathf.Max(1, FireControlSys.FireList.Count / _shootPoints.Count);
             // Once the index passes the last shoot point, every point has been served and the
             // defence round is closed.
             if (intervel < _shootPoints.Count)
@@ -741,7 +741,7 @@ public class Cannon : DamageUnit, ISkillSystem, INormlSkillSystem
 
                 float curAngle = transform.rotation.eulerAngles.y;
                 float targetAngle = Quaternion.LookRotation(shootTarget - transform.position).eulerAngles.y;    //取得水平旋转的绝对角度
-                float heriAngle = DTAngle(curAngle, targetAngle);
+                float heriAngle = Mathf.Clamp(DTAngle(curAngle, targetAngle), _battery.min_radio, _battery.max_radio);
                 // Barrel is pitched to a fixed -30 degrees for torpedo defence rather than
                 // computed from the target.
                 float vertAngle = -30f;
