@@ -23,7 +23,7 @@ public class CombineMesh : MonoBehaviour
         int index = 0;
         for (int i = 0; i < meshFilters.Length; i++)
         {
-            if (meshFilters[i].sharedMesh == null)
+            if (meshFilters[i].sharedMesh == null || meshFilters[i].gameObject == gameObject)
                 continue;
 
             combine[index].mesh = meshFilters[i].sharedMesh;
@@ -33,6 +33,7 @@ public class CombineMesh : MonoBehaviour
             renderer.enabled = false;
         }
 
+        System.Array.Resize(ref combine, index);
         GetComponent<MeshFilter>().mesh = new Mesh();
         GetComponent<MeshFilter>().mesh.CombineMeshes(combine);
 
