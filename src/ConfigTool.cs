@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.Security;
 using UnityEngine;
 using GalvaTra;
@@ -23,7 +24,7 @@ class ConfigTool
             if (string.IsNullOrEmpty(str))
                 return new T();
 
-            return (T)Convert.ChangeType(str, typeof(T));
+            return (T)Convert.ChangeType(str, typeof(T), CultureInfo.InvariantCulture);
         }
         catch (Exception e)
         {
@@ -46,7 +47,7 @@ class ConfigTool
             string[] vecSplit = str.Split(',');
             // Needs at least three comma-separated parts: fewer throws, is logged and yields zero.
             // Parts after the third are ignored.
-            return new Vector3(float.Parse(vecSplit[0]), float.Parse(vecSplit[1]), float.Parse(vecSplit[2]));
+            return new Vector3(float.Parse(vecSplit[0], CultureInfo.InvariantCulture), float.Parse(vecSplit[1], CultureInfo.InvariantCulture), float.Parse(vecSplit[2], CultureInfo.InvariantCulture));
         }
         catch (Exception e)
         {
@@ -68,7 +69,7 @@ class ConfigTool
             if (string.IsNullOrEmpty(str))
                 return true;
 
-            rAttribute = (T)Convert.ChangeType(str, typeof(T));
+            rAttribute = (T)Convert.ChangeType(str, typeof(T), CultureInfo.InvariantCulture);
         }
         catch (Exception e)
         {
