@@ -739,7 +739,7 @@ using UnityEngine;
 				case BufferAttributeType.Maxhp:
 					if (effect.valueType == BufferValueType.Value)
 					{
-						MaxHP += bAdd ? effect.value : -effect.value;
+						MaxHP = _maxHP + (bAdd ? effect.value : -effect.value);
 					}
 					else
 					{
@@ -1686,7 +1686,7 @@ using UnityEngine;
 			}
 			_animation[ani].speed = GetAnimSpeed();
 			_animation.CrossFade(ani);
-			return _animation.clip.length;
+			return clip.length;
 		}
 		
 		public void AddUIHeader()
@@ -1870,7 +1870,7 @@ using UnityEngine;
 				}
 				else if (item.targetType == TriggerTargetType.AllMainCannon)
 				{
-					for (int i = 0; i < ship.AllCannon.Count; i++)
+					for (int i = 0; ship != null && i < ship.AllCannon.Count; i++)
 					{
 						Cannon cur = ship.AllCannon[i];
 						if (cur.IsMainCannon())
@@ -1881,7 +1881,7 @@ using UnityEngine;
 				}
 				else if (item.targetType == TriggerTargetType.AllSubCannon)
 				{
-					for (int i = 0; i < ship.AllCannon.Count; i++)
+					for (int i = 0; ship != null && i < ship.AllCannon.Count; i++)
 					{
 						Cannon cur = ship.AllCannon[i];
 						if (!cur.IsMainCannon())
