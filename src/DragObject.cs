@@ -91,7 +91,7 @@ public class DragObject : MonoBehaviour, IDragHandler, IBeginDragHandler, IEndDr
 		_draggingIcon.name = ("DragIcon");
 		// Moved to the last sibling so the icon is drawn above the other canvas children.
 		_draggingIcon.transform.SetAsLastSibling();
-		_draggingIcon.SetActive(false);
+		_draggingIcon.SetActive(true);
 
 		var image = _draggingIcon.AddComponent<Image>();
 		CanvasGroup cg = _draggingIcon.AddComponent<CanvasGroup>();
