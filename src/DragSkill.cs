@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using System.Linq;
 using UnityEngine.EventSystems;
+using UnityEngine.Events;
 
 /// <summary>
 /// Drag source for an area skill: a circle scaled to the skill radius follows the pointer and marks
@@ -12,6 +13,7 @@ public class DragSkill : DragObject
 {
 	public uint SkillLevelID = 0;
 	bool cameraCtrlEnable;
+	UnityAction _dragListener;
 
 	public List<BattleShip> OverlapShips = new List<BattleShip> ();
 
@@ -47,9 +49,11 @@ public class DragSkill : DragObject
 			if (scene != null)
 				scene.CanclePlaneFmBattle();
 
-			// This listener is added each time a new marker is made; it returns early once the
-			// marker is gone.
-			OnDragCallBack.AddListener(()=>
+			// The listener of the last marker is removed before this one is added; it returns
+			// early once the marker is gone.
+			if (_dragListener != null)
+				OnDragCallBack.RemoveListener(_dragListener);
+			_dragListener = ()=>
 				{
 					if (DragObj == null)
 						return; 
@@ -76,7 +80,8 @@ public class DragSkill : DragObject
 					}
 					OverlapShips.Clear();
 					tmpship.ForEach(i => OverlapShips.Add(i));
-				});
+				};
+			OnDragCallBack.AddListener(_dragListener);
 			OnDragCallBack.Invoke();
 		}
 	}
