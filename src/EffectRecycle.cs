@@ -58,8 +58,8 @@ internal class EffectRecycle : IRecycle
                 return false;
             }
 
-            // Only active children are searched here, unlike the renderer and particle lookups.
-            NcCurveAnimation[] childAnimation = GetComponentsInChildren<NcCurveAnimation>();
+            // Inactive children are searched here too, like the renderer and particle lookups.
+            NcCurveAnimation[] childAnimation = GetComponentsInChildren<NcCurveAnimation>(true);
             foreach (NcCurveAnimation animViewer in childAnimation)
             {
                 animViewer.ResetAnimation();
