@@ -84,10 +84,12 @@ namespace GalvaTra
             }
 
             m_msgqueue.Clear();
+            m_backBuffer.SetLength(0);
         }
 
         public void ReConnect()
         {
+            m_backBuffer.SetLength(0);
             if (m_client != null)
             {
                 m_client.ReConnect();
