@@ -25,10 +25,10 @@ namespace GalvaTra
         private SocketAddress m_adress;
 
         //MonoDevelop有Bug所以先用System.Threading.Event代替
-        private static AutoResetEvent autoConnectEvent = new AutoResetEvent(false);
+        private AutoResetEvent autoConnectEvent = new AutoResetEvent(false);
 
         //索引为0的Sendhandler，索引为1的是Receivehandler
-        private static AutoResetEvent[] autoSendReceiveEvents
+        private AutoResetEvent[] autoSendReceiveEvents
             = new AutoResetEvent[]
         {
                 new AutoResetEvent(false),
@@ -127,7 +127,7 @@ namespace GalvaTra
                 else
                 { 
                     String host = string.Empty;
-                    if (m_adress.Size >= 8)
+                    if (m_adress != null && m_adress.Size >= 8)
                     {
                         host = m_adress[4].ToString();
                         for (int i = 5; i < 8; i++)
@@ -187,7 +187,18 @@ namespace GalvaTra
                         // as a connect failure.
                         IPHostEntry hostEntry = Dns.GetHostEntry(hostName);
                         IPAddress[] addresses = hostEntry.AddressList;
-                        ipAddress = addresses[addresses.Length - 1];
+                        ipAddress = null;
+                        for (int i = addresses.Length - 1; i >= 0 && ipAddress == null; i--)
+                        {
+                            if (addresses[i].AddressFamily == AddressFamily.InterNetwork)
+                            {
+                                ipAddress = addresses[i];
+                            }
+                        }
+                        if (ipAddress == null)
+                        {
+                            throw new SocketException((int)SocketError.HostNotFound);
+                        }
                     }
 
                     //构建远端IP
@@ -372,7 +383,15 @@ namespace GalvaTra
                 return;
             }
 
-            m_adress = m_clientSocket.LocalEndPoint.Serialize();
+            lock (this)
+            {
+                // A completion for a socket that has since been replaced is ignored.
+                if (e.UserToken != m_clientSocket)
+                {
+                    return;
+                }
+                m_adress = m_clientSocket.LocalEndPoint.Serialize();
+            }
 
             //首次连接才发connect返回
             SocketEventArgs e2 = new SocketEventArgs();
@@ -561,13 +580,13 @@ namespace GalvaTra
 
         public void Dispose()
         {
-            // These events are static, so closing them affects every SocketClient instance,
-            // including ones created later.
+            // These events belong to this instance, so closing them affects no other
+            // SocketClient instance.
             autoConnectEvent.Close();
             autoSendReceiveEvents[0].Close();
             autoSendReceiveEvents[1].Close();
-            //if connected we should close the communication
-            if (m_clientSocket.Connected)
+            //if a socket exists we should close the communication
+            if (m_clientSocket != null)
             {
                 m_clientSocket.Close();
             }
