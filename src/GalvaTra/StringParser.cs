@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 namespace GalvaTra
@@ -30,28 +31,28 @@ namespace GalvaTra
         
         public static string ToString(Vector3 vector)
         {
-            return vector.x.ToString() + "," + vector.y.ToString() + "," + vector.z.ToString();
+            return vector.x.ToString(CultureInfo.InvariantCulture) + "," + vector.y.ToString(CultureInfo.InvariantCulture) + "," + vector.z.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string ToString(Quaternion vector)
         {
-            return vector.x.ToString() + "," + vector.y.ToString() + "," +vector.z.ToString() + "," + vector.w.ToString();
+            return vector.x.ToString(CultureInfo.InvariantCulture) + "," + vector.y.ToString(CultureInfo.InvariantCulture) + "," +vector.z.ToString(CultureInfo.InvariantCulture) + "," + vector.w.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string ToString(Vector4 vector)
         {
-            return vector.x.ToString() + "," + vector.y.ToString() + "," + vector.z.ToString() + "," + vector.w.ToString();
+            return vector.x.ToString(CultureInfo.InvariantCulture) + "," + vector.y.ToString(CultureInfo.InvariantCulture) + "," + vector.z.ToString(CultureInfo.InvariantCulture) + "," + vector.w.ToString(CultureInfo.InvariantCulture);
         }
         public static string ToString(Vector2 vector)
         {
-            return vector.x.ToString() + "," + vector.y.ToString();
+            return vector.x.ToString(CultureInfo.InvariantCulture) + "," + vector.y.ToString(CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// Order is a,r,g,b with alpha first, as ParseColor and ParseByteColor expect.
         /// </summary>
         public static string ToString(Color color)
         {
-            return color.a.ToString() + "," + color.r.ToString() + "," + color.g.ToString() + "," + color.b.ToString();
+            return color.a.ToString(CultureInfo.InvariantCulture) + "," + color.r.ToString(CultureInfo.InvariantCulture) + "," + color.g.ToString(CultureInfo.InvariantCulture) + "," + color.b.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -65,10 +66,10 @@ namespace GalvaTra
             if (dataArray == null || dataArray.Length < 4)
                 return Color.black;
             var color = new Color();
-            color.a = float.Parse(dataArray[0]);
-            color.r = float.Parse(dataArray[1]);
-            color.g = float.Parse(dataArray[2]);
-            color.b = float.Parse(dataArray[3]);
+            color.a = float.Parse(dataArray[0], CultureInfo.InvariantCulture);
+            color.r = float.Parse(dataArray[1], CultureInfo.InvariantCulture);
+            color.g = float.Parse(dataArray[2], CultureInfo.InvariantCulture);
+            color.b = float.Parse(dataArray[3], CultureInfo.InvariantCulture);
             return color;
         }
 
@@ -83,10 +84,10 @@ namespace GalvaTra
             if (dataArray == null || dataArray.Length < 4)
                 return Color.black;
             var color = new Color();
-            color.a = float.Parse(dataArray[0])/255f;
-            color.r = float.Parse(dataArray[1]) / 255f;
-            color.g = float.Parse(dataArray[2]) / 255f;
-            color.b = float.Parse(dataArray[3]) / 255f;
+            color.a = float.Parse(dataArray[0], CultureInfo.InvariantCulture)/255f;
+            color.r = float.Parse(dataArray[1], CultureInfo.InvariantCulture) / 255f;
+            color.g = float.Parse(dataArray[2], CultureInfo.InvariantCulture) / 255f;
+            color.b = float.Parse(dataArray[3], CultureInfo.InvariantCulture) / 255f;
             return color;
         }
 
@@ -142,9 +143,9 @@ namespace GalvaTra
             if (vecStringArray.Length == 3)
             {
                 var vec = new Vector3();
-                vec.x = float.Parse(vecStringArray[0]);
-                vec.y = float.Parse(vecStringArray[1]);
-                vec.z = float.Parse(vecStringArray[2]);
+                vec.x = float.Parse(vecStringArray[0], CultureInfo.InvariantCulture);
+                vec.y = float.Parse(vecStringArray[1], CultureInfo.InvariantCulture);
+                vec.z = float.Parse(vecStringArray[2], CultureInfo.InvariantCulture);
                 return vec;
             }
             return Vector3.zero;
@@ -158,8 +159,8 @@ namespace GalvaTra
             if (inFile == null) { }
             var dataArray = inFile.Split(new char[] { ',' });
             var vec = new Vector2();
-            vec.x = float.Parse(dataArray[0]);
-            vec.y = float.Parse(dataArray[1]);
+            vec.x = float.Parse(dataArray[0], CultureInfo.InvariantCulture);
+            vec.y = float.Parse(dataArray[1], CultureInfo.InvariantCulture);
             return vec;
         }
 
@@ -172,10 +173,10 @@ namespace GalvaTra
             if (inFile == null) { }
             var dataArray = inFile.Split(new char[] { ',' });
             var rect = new Rect();
-            rect.xMin = float.Parse(dataArray[0]);
-            rect.yMin = float.Parse(dataArray[1]);
-            rect.width = float.Parse(dataArray[2]);
-            rect.height = float.Parse(dataArray[3]);
+            rect.xMin = float.Parse(dataArray[0], CultureInfo.InvariantCulture);
+            rect.yMin = float.Parse(dataArray[1], CultureInfo.InvariantCulture);
+            rect.width = float.Parse(dataArray[2], CultureInfo.InvariantCulture);
+            rect.height = float.Parse(dataArray[3], CultureInfo.InvariantCulture);
             return rect;
         }
 
@@ -185,10 +186,10 @@ namespace GalvaTra
             if (dataArray.Length == 4)
             {
                 var vec = new Vector4();
-                vec.x = float.Parse(dataArray[0]);
-                vec.y = float.Parse(dataArray[1]);
-                vec.z = float.Parse(dataArray[2]);
-                vec.w = float.Parse(dataArray[3]);
+                vec.x = float.Parse(dataArray[0], CultureInfo.InvariantCulture);
+                vec.y = float.Parse(dataArray[1], CultureInfo.InvariantCulture);
+                vec.z = float.Parse(dataArray[2], CultureInfo.InvariantCulture);
+                vec.w = float.Parse(dataArray[3], CultureInfo.InvariantCulture);
                 return vec;
             }
             return Vector4.zero;
@@ -200,10 +201,10 @@ namespace GalvaTra
             if (dataArray.Length == 4)
             {
                 var vec = new Quaternion();
-                vec.x = float.Parse(dataArray[0]);
-                vec.y = float.Parse(dataArray[1]);
-                vec.z = float.Parse(dataArray[2]);
-                vec.w = float.Parse(dataArray[3]);
+                vec.x = float.Parse(dataArray[0], CultureInfo.InvariantCulture);
+                vec.y = float.Parse(dataArray[1], CultureInfo.InvariantCulture);
+                vec.z = float.Parse(dataArray[2], CultureInfo.InvariantCulture);
+                vec.w = float.Parse(dataArray[3], CultureInfo.InvariantCulture);
                 return vec;
             }
             // A wrong field count gives an all-zero quaternion, not identity.
@@ -219,7 +220,7 @@ namespace GalvaTra
         {
             if (type == typeof(float))
             {
-                return System.Convert.ToSingle(obj);
+                return System.Convert.ToSingle(obj, CultureInfo.InvariantCulture);
             }
             else if (type == typeof(uint))
             {
@@ -270,7 +271,7 @@ namespace GalvaTra
             }
             else
             {
-                return Convert.ChangeType(obj, type);
+                return Convert.ChangeType(obj, type, CultureInfo.InvariantCulture);
             }
         }
         
@@ -280,6 +281,10 @@ namespace GalvaTra
             if (type == typeof(Vector3))
             {
                 return ToString((Vector3)obj);
+            }
+            else if (type == typeof(Vector2))
+            {
+                return ToString((Vector2)obj);
             }
             else if (type == typeof(Quaternion))
             {
@@ -293,14 +298,14 @@ namespace GalvaTra
             {
                 Rect rect = (Rect)obj;
                 // Same x,y,width,height order that ParseRect reads.
-                return rect.xMin.ToString() + "," + rect.yMin.ToString() + "," + rect.width.ToString() + "," + rect.height.ToString();
+                return rect.xMin.ToString(CultureInfo.InvariantCulture) + "," + rect.yMin.ToString(CultureInfo.InvariantCulture) + "," + rect.width.ToString(CultureInfo.InvariantCulture) + "," + rect.height.ToString(CultureInfo.InvariantCulture);
             }
             else if (type.IsEnum)
             {
                 return Convert.ToString(Convert.ToInt32(obj));
             }
             
-            return obj.ToString();
+            return Convert.ToString(obj, CultureInfo.InvariantCulture);
         }
     }
 }
