@@ -114,35 +114,35 @@ public class GalvaTra_StringParserWrap
 		int count = LuaDLL.lua_gettop( L );
 
 		// Non-table arguments fall through to the object overload at the end of the chain.
-		if ( count == 1 && LuaScriptMgr.CheckTypes( L, 1, typeof( LuaInterface.LuaTable ) ) )
+		if ( count == 1 && LuaScriptMgr.CheckTypes( L, 1, typeof( UnityEngine.Vector2 ) ) )
 		{
 			UnityEngine.Vector2 arg0 = LuaScriptMgr.GetVector2( L, 1 );
 			string o = GalvaTra.StringParser.ToString( arg0 );
 			LuaScriptMgr.Push( L, o );
 			return 1;
 		}
-		else if ( count == 1 && LuaScriptMgr.CheckTypes( L, 1, typeof( LuaInterface.LuaTable ) ) )
+		else if ( count == 1 && LuaScriptMgr.CheckTypes( L, 1, typeof( UnityEngine.Color ) ) )
 		{
 			UnityEngine.Color arg0 = LuaScriptMgr.GetColor( L, 1 );
 			string o = GalvaTra.StringParser.ToString( arg0 );
 			LuaScriptMgr.Push( L, o );
 			return 1;
 		}
-		else if ( count == 1 && LuaScriptMgr.CheckTypes( L, 1, typeof( LuaInterface.LuaTable ) ) )
+		else if ( count == 1 && LuaScriptMgr.CheckTypes( L, 1, typeof( UnityEngine.Vector4 ) ) )
 		{
 			UnityEngine.Vector4 arg0 = LuaScriptMgr.GetVector4( L, 1 );
 			string o = GalvaTra.StringParser.ToString( arg0 );
 			LuaScriptMgr.Push( L, o );
 			return 1;
 		}
-		else if ( count == 1 && LuaScriptMgr.CheckTypes( L, 1, typeof( LuaInterface.LuaTable ) ) )
+		else if ( count == 1 && LuaScriptMgr.CheckTypes( L, 1, typeof( UnityEngine.Vector3 ) ) )
 		{
 			UnityEngine.Vector3 arg0 = LuaScriptMgr.GetVector3( L, 1 );
 			string o = GalvaTra.StringParser.ToString( arg0 );
 			LuaScriptMgr.Push( L, o );
 			return 1;
 		}
-		else if ( count == 1 && LuaScriptMgr.CheckTypes( L, 1, typeof( LuaInterface.LuaTable ) ) )
+		else if ( count == 1 && LuaScriptMgr.CheckTypes( L, 1, typeof( UnityEngine.Quaternion ) ) )
 		{
 			UnityEngine.Quaternion arg0 = LuaScriptMgr.GetQuaternion( L, 1 );
 			string o = GalvaTra.StringParser.ToString( arg0 );

@@ -34,6 +34,10 @@ function NewEditorShips()
     local scene = g_SceneManager.CurrentScene
     return scene:requestShipInfo().uuid, scene:requestShipInfo().uuid
 end
+function Formats()
+    local P = GalvaTra.StringParser
+    return P.ToString(Vector3.New(1.5, 2, 3)), P.ToString(Color.New(0.5, 0.25, 1, 1))
+end
 Enum = { RingID = { Fire = 4 } }
 function OnRequestGuide(guide)
     guide.delayTime = 5
@@ -65,6 +69,15 @@ end
         Assert.Equal(2.0, r[4]);
         Assert.Null(LuaScriptMgr.Instance.CallLuaFunction("Unprotected"));
         Assert.Null(LuaScriptMgr.Instance.CallLuaFunction("NoSuchGlobal", 1));
+    }
+
+    // Of a wrap's overloads that each take a table, Lua's call reaches the one of its value's type
+    // (StringParser's Vector3 and Color, a,r,g,b).
+    [Fact]
+    public void OverloadTakingATableIsPickedByTheValuesType()
+    {
+        GameHost.Start(Main);
+        Assert.Equal(new object[] { "1.5,2,3", "1,0.5,0.25,1" }, LuaScriptMgr.Instance.CallLuaFunction("Formats"));
     }
 
     // Added wraps: an enum read through SceneIDWrap and set through a wrapped property.
