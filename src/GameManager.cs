@@ -1222,7 +1222,7 @@ public class GameManager : UnityAllSceneSingleton<GameManager>
 		{
 			ipAddress = ip;
 		}
-		else
+		else if (!url.Equals("http://www.3322.org/dyndns/getip"))
 		{
 			ipAddress = GetExtenalIpAddressNew("http://www.3322.org/dyndns/getip");
 		}
