@@ -341,6 +341,7 @@ public class Initialize : SceneBase
                 if (GalvaTra.UnityAllSceneSingleton<GameManager>.Instance.WriteError)
                 {
                     ShowDownloadInfo(2);
+                    StopAllCoroutines();
                     yield break;
                 }
             }
