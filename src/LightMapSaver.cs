@@ -37,9 +37,9 @@ public class LightMapSaver : MonoBehaviour
                 data.index = renderer.lightmapIndex;
                 data.offset = renderer.lightmapScaleOffset;
 
-                // Inserting at the front reverses order: with node0..node2 all having renderers,
-                // node2 ends up at index 0.
-                dataList.Insert(0, data);
+                // Appending keeps order: with node0..node2 all having renderers,
+                // node0 ends up at index 0.
+                dataList.Add(data);
             }
             // 美术说删掉，不然会很麻烦
             DestroyObject(child.gameObject);
