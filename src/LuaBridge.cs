@@ -193,39 +193,28 @@ public class LuaBridge : MonoBehaviour
 			LuaUpdate();
 		}
 		
-		// Due calls are collected and removed after the loop, because a dictionary cannot be
-		// changed while it is enumerated.
+		// Due calls are taken from a copy of the keys and removed before they run, so callbacks
+		// may schedule or cancel calls while the loop runs.
 		if (_delayCalls != null && _delayCalls.Count > 0)
 		{
-			List<UnityEngine.Object> removeList = null;
-			
-			foreach (var item in _delayCalls)
+			foreach (var key in new List<UnityEngine.Object>(_delayCalls.Keys))
 			{		
-				var call = item.Value;
+				DelayCallItem call;
+				if (!_delayCalls.TryGetValue(key, out call))
+				{
+					continue;
+				}
 				// A call is due once the current time reaches its stored time. For example,
 				// DelayCall(2) at time 10 fires on the first frame with Time.time at 12 or later.
 				if (Time.time >= call.time)
 				{
+					_delayCalls.Remove(key);
 					if (call.call != null)
 					{
-						// If a callback adds a call to _delayCalls while this loop runs, the
-						// enumeration throws.
+						// The entry is already removed, so a callback may schedule a new call
+						// for the same owner.
 						call.call();
 					}
-					
-					if (removeList == null)
-					{
-						removeList = new List<UnityEngine.Object>();
-					}
-					removeList.Add(item.Key);
-				}
-			}
-			
-			if (removeList != null)
-			{
-				for (int i = 0; i < removeList.Count; i++)
-				{
-					_delayCalls.Remove(removeList[i]);
 				}
 			}
 		}
