@@ -37,11 +37,11 @@ public class MagicRingManager
 
     public GameObject SetSingle(uint magicRingID, uint time = 0)
     {
-        if (!_signleRings.ContainsKey(magicRingID))
+        if (!_signleRings.ContainsKey(magicRingID) || _signleRings[magicRingID] == null || !is_set(magicRingID))
         {
-            // Set may return null or an existing ring; either result is cached, so a later
-            // SetSingle will not retry.
-            _signleRings.Add(magicRingID, Set(magicRingID, time));
+            // Set may return null or an existing ring; a null, destroyed or cleared ring is
+            // created again on a later SetSingle.
+            _signleRings[magicRingID] = Set(magicRingID, time);
         }
         return _signleRings[magicRingID];
     }
@@ -156,6 +156,12 @@ public class MagicRingManager
         GameObject obj = get_ring(magicRingID);
         if (obj == null && target != null && magicRingID != 0)
         {
+            if (is_set(magicRingID))
+            {
+                Update(magicRingID, time);
+                return get_ring(magicRingID);
+            }
+
             GameObject newObj = null;
             
             if (magicRingID == RingName2ID("AutoBurning"))
@@ -219,13 +225,12 @@ public class MagicRingManager
         uint leftTime = 0;
         if (ctxt != null)
         {
-            if (GalvaTra.UnityAllSceneSingleton<GameManager>.Instance.SystemTime >= ctxt.finishTime)
+            if (ctxt.finishTime > 0 && GalvaTra.UnityAllSceneSingleton<GameManager>.Instance.SystemTime >= ctxt.finishTime)
             {
-                // An expired ring is removed here even when its finishTime is 0, unlike FixedRun,
-                // which skips those.
+                // An expired ring is removed here; like FixedRun, a finishTime of 0 never expires.
                 Clear(magicRingID);
             }
-            else
+            else if (ctxt.finishTime > 0)
             {
                 leftTime = ctxt.finishTime - GalvaTra.UnityAllSceneSingleton<GameManager>.Instance.SystemTime;
             }
