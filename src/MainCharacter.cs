@@ -244,8 +244,8 @@ using PBFrameFlag;
             //2.获取指定阵型信息
             PBShip.fmt_infos formationInfo = GetFormationInfo(formationID);
             // GetFormationInfo can return a null padding slot (see SaveFormation), and this loop
-            // reads setInfos from it.
-            for (int i = 0; i < formationInfo.setInfos.Count; i++)
+            // then adds no ships.
+            for (int i = 0; formationInfo != null && i < formationInfo.setInfos.Count; i++)
             {
                 //获取该阵型中的该舰船数据
                 PBCommon.ship_info sinfo = GetShipInfo(formationInfo.setInfos[i].uuid);
@@ -538,7 +538,7 @@ using PBFrameFlag;
          PBCommon.ship_info oldinfo = GetShipInfo(info.uuid);
          if (oldinfo != null)
          {
-             oldinfo = info;
+             UpdateShipInfo(oldinfo, info);
          }
          else
          {
