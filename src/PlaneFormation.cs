@@ -175,7 +175,7 @@ public class PlaneFormation : DamageUnit, ISkillSystem, IHeroSkillSystem
             Mathf.Abs(targetPos.z - transform.position.z) / baseData.view_width * baseData.max_turn_angle;
         zRotate = Mathf.Min(baseData.max_turn_angle, zRotate * 2);
         // Cross product sign picks the turn side; the other side wraps to 360 minus the angle.
-        zRotate = Vector3.Cross(Vector3.forward, transform.TransformPoint(targetPos)).y > 0 ? zRotate : 360 - zRotate;
+        zRotate = Vector3.Cross(Vector3.forward, transform.InverseTransformPoint(targetPos)).y > 0 ? zRotate : 360 - zRotate;
         return zRotate;
     }
 
