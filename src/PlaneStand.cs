@@ -265,11 +265,11 @@ public class PlaneStand : BattleUnit
         List<Vector3> points = new List<Vector3>();
         if (PlaneCount > 0)
         {
-            // With Height 40 and PlaneCount 3, sep is 10. With Width 40, z becomes 10, 0 and -10.
+            // With Height 40 and PlaneCount 3, sep is 10, and z becomes 10, 0 and -10.
             uint sep = Height / (PlaneCount + 1);
             for (uint i = 0; i < PlaneCount; i++)
             {
-                points.Add(new Vector3(0, 0, (int)Width / 2 - (int)(sep * (i + 1))));
+                points.Add(new Vector3(0, 0, (int)Height / 2 - (int)(sep * (i + 1))));
             }
         }
         return points;
@@ -477,7 +477,7 @@ public class PlaneStand : BattleUnit
                 uint perTime = DataManager.plane_levelup[_data.planeId].p_need_time;
                 // Remaining planes times time per plane: PlaneCount 5, num 2 and 30 per plane give
                 // 90.
-                needtime = (PlaneCount - _data.num)*perTime;
+                needtime = RemainNumber()*perTime;
             }
         }
         return needtime;
