@@ -75,6 +75,8 @@ public class ProgressBar : UIBehaviour
     public int ProgressValue {
         set { 
             _count = value;
+            _frontImg.fillAmount = value / _maxValue;
+            DOTween.To(()=>_value,x=>_value = x,value,aniTime);
             if (_aniFrontImg != null)
             {
                 DOTween.To(()=>_aniValue,x=>_aniValue = x,value,aniTime).OnComplete(()=>aniComplete());
