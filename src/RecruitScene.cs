@@ -189,6 +189,8 @@ public class RecruitScene : BattleScene, AnimationEventHandler, TimeEventHandler
             break;
             case ParticalIndex.openBox:
                 boxOpen = false;
+                isParticalsEnd = true;
+                endMove = true;
                 if (UnityAllSceneSingleton<GameManager>.Instance.LuaMgr != null)
                 {
                     UnityAllSceneSingleton<GameManager>.Instance.LuaMgr.CallLuaFunction("RecruitUintInfo");

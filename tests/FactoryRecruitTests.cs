@@ -66,5 +66,9 @@ public class FactoryRecruitTests : IDisposable
         Input.SetMouse(at, false);
         PlayerLoop.RunFrame();
         Assert.Equal(2.0, LuaScriptMgr.Instance.CallLuaFunction("Chosen")[0]);
+
+        // The chosen chest's opening effect calls back when it ends, and the scene takes taps and shows next items again.
+        recruit.ShowOpenBoxParitical();
+        Assert.True(GameHost.Until(10, () => recruit.isParticalsEnd), "the opening effect did not end");
     }
 }
