@@ -183,6 +183,7 @@ public class Replay
 			ev.data = replayEvent.Serialize();
 			
 			FightMessage.body.events.Add(ev);
+			_events.Add(targetScene != null ? targetScene.DeserializeEvent((BattleEventType)ev.type, ev.data) : null);
 		}
 	}
 
