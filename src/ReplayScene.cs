@@ -290,6 +290,7 @@ public class ReplayScene : BattleEventScene
 	public void AddRoute(uint plane_level_id, uint plane_count, int teamID, Vector3 pos)
 	{
 		CurPlaneLevelID = plane_level_id;
+		CurPlaneCount = plane_count;
 		//飞机编队出必须重置飞机的攻击方向
 		AttackDir = AttackDirction.down;
 		CanclePlaneFmBattle();
