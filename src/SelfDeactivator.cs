@@ -15,6 +15,10 @@ public class SelfDeactivator : MonoBehaviour {
 
     IEnumerator DeactivateRoutine() {
         yield return new WaitForSeconds(this.duration);
-        Destroy(gameObject);
+        if (this.useObjectPool) {
+            ResourcesManager.UnloadGameObject(gameObject);
+        } else {
+            Destroy(gameObject);
+        }
     }
 }
