@@ -261,8 +261,8 @@ public class ShipFormation : MonoBehaviour
                 // starts at (1*3+2)*4 = 20.
                 int start = (int)(i * width + j) * 4;
                 triangleList.Add(start);
-                triangleList.Add(start + 2);
                 triangleList.Add(start + 1);
+                triangleList.Add(start + 2);
 
                 triangleList.Add(start);
                 triangleList.Add(start + 2);
@@ -598,7 +598,7 @@ public class ShipFormation : MonoBehaviour
         Vector3 g = new Vector3(rect.x, rect.y, 0);
         Vector3 gg = new Vector3(rect.x + rect.width, rect.y + rect.height, 0);
         // Both corners are tested, so a rect flush with the far edge still counts as inside.
-        return r.Contains(g, true) && r.Contains(gg, true);
+        return r.Contains(g, true) && gg.x <= r.xMax && gg.y <= r.yMax;
     }
 
     public bool PositionInFormationRect(Vector3 position)
