@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
 using DG.Tweening;
@@ -128,7 +129,7 @@ public class SuperText : Text, IPointerUpHandler, IPointerDownHandler
             }
             //图片名字
             var spriteName = match.Groups[1].Value;
-            float size = float.Parse(match.Groups[2].Value);
+            float size = float.Parse(match.Groups[2].Value.TrimEnd('%'), CultureInfo.InvariantCulture);
             // The nth match always uses the nth pooled image.
             var img = m_ImagesPool[m_ImagesVertexIndex.Count - 1];
             // The sprite is loaded only when the name changes, not on every rebuild.
@@ -154,11 +155,14 @@ public class SuperText : Text, IPointerUpHandler, IPointerDownHandler
     /// <param name="mesh">Mesh.</param>
     protected override void OnPopulateMesh(Mesh mesh)
     {
-        var vh = new VertexHelper();
+        VertexHelper vh;
         // Rebuilding the output here makes a newly pressed link show its click colour in this
         // mesh.
+        if (string.IsNullOrEmpty(m_orignText))
+            m_orignText = m_Text;
         m_Text = GetOutputText();
         base.OnPopulateMesh(mesh);
+        vh = new VertexHelper(mesh);
         //改变顶点位置
         UIVertex dummy = new UIVertex();
         for (var i = 0; i < m_ImagesVertexIndex.Count; i++)
@@ -175,11 +179,14 @@ public class SuperText : Text, IPointerUpHandler, IPointerDownHandler
                 //遍历每个顶点
                 for (int j = endIndex; j > endIndex - 3; j--)
                 {
-                    vh.PopulateUIVertex(ref dummy, endIndex);
+                    vh.PopulateUIVertex(ref dummy, j);
                     dummy.position = pos;
+                    vh.SetUIVertex(dummy, j);
                 }
             }
         }
+        vh.FillMesh(mesh);
+        vh.Dispose();
         if (m_ImagesVertexIndex.Count != 0)
             m_ImagesVertexIndex.Clear();
 

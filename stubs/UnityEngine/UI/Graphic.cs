@@ -22,6 +22,15 @@ namespace UnityEngine.UI
 		readonly List<UIVertex> m_Verts = new List<UIVertex>();
 		readonly List<int> m_Indices = new List<int>();
 
+		public VertexHelper() { }
+		// Starts from the mesh's vertices, UVs and triangles.
+		public VertexHelper(Mesh m)
+		{
+			Vector3[] pos = m.vertices;
+			Vector2[] uv = m.uv;
+			for (int i = 0; i < pos.Length; i++) AddVert(pos[i], Color.white, i < uv.Length ? uv[i] : Vector2.zero);
+			m_Indices.AddRange(m.triangles);
+		}
 		public int currentVertCount { get { return m_Verts.Count; } }
 		public int currentIndexCount { get { return m_Indices.Count; } }
 		public void Clear() { m_Verts.Clear(); m_Indices.Clear(); }
