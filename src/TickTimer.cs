@@ -59,6 +59,7 @@ public class TickTimer : MonoBehaviour
             m_endTime = value;
             m_curTime = UnityAllSceneSingleton<GameManager>.Instance.SystemTime;
             m_bEnable = m_endTime > m_curTime;
+            if (!m_bEnable) m_curTime = m_endTime;
             SetTime();
         }
     }
