@@ -17,6 +17,8 @@ public class UIColor : MonoBehaviour
     [SerializeField]
     private eEffectType _effectType;
 
+    private bool _effectApplied;
+
     /// <summary>
     /// Applies the effect to every child Image, including inactive ones, through a UIColor shader
     /// material, and adjusts active Text alpha.
@@ -29,11 +31,12 @@ public class UIColor : MonoBehaviour
         }
         set
         {
-            // Repeating the same value is a no-op, so Start's self-assignment does nothing for the
-            // serialized value.
-            if (_effectType == value)
+            // Repeating the same value is a no-op once an effect has been applied, so Start's
+            // self-assignment still applies the serialized value.
+            if (_effectApplied && _effectType == value)
                 return;
 
+            _effectApplied = true;
             this._effectType = value;
 
             var imgs = this.GetComponentsInChildren<Image>(true);
