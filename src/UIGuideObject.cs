@@ -7,6 +7,7 @@ public class UIGuideObject : GuideObject
 {
     UnityAction unityAction;
     UIEventListener.VoidDelegate voidDelegateOld;
+    bool listenerWrapped;
 
     /// <summary>
     /// Undoes whatever AddListener hooked up; each part is skipped when nothing was added.
@@ -21,11 +22,12 @@ public class UIGuideObject : GuideObject
         }
 
         UIEventListener uigoUIEventListener = gameObject.GetComponent<UIEventListener>();
-        if (uigoUIEventListener && voidDelegateOld != null)
+        if (uigoUIEventListener && listenerWrapped)
         {
             // Puts back the handler that was there before the guide wrapped it.
             uigoUIEventListener.onClick = voidDelegateOld;
             voidDelegateOld = null;
+            listenerWrapped = false;
         }
     }
 
@@ -67,8 +69,10 @@ public class UIGuideObject : GuideObject
                 }
                 uigo.onClick = voidDelegateOld;
                 voidDelegateOld = null;
+                listenerWrapped = false;
                 OnTriggerGuide();
             };
+            listenerWrapped = true;
         }
     }
 
