@@ -180,9 +180,9 @@ public class UILuaBridge : LuaBridge
                 screenPoint = RectTransformUtility.WorldToScreenPoint(worldCamera, screenPoint);
             }
 
-            // The cast picks the (Vector3, Transform) overload. Under a camera canvas that
-            // overload returns a world point, not a local one.
-            return (Vector2)GetLocalPositionInRectangle(screenPoint, parentTran);
+            // The (Transform, Vector3) overload gives the local point in the parent rect under any
+            // canvas.
+            return GetLocalPositionInRectangle(parentTran, screenPoint);
         }
 
         return Vector2.zero;
@@ -449,7 +449,7 @@ public class UILuaBridge : LuaBridge
                     }
                     else
                     {
-                        result.x = top * Mathf.Tan(deg * Mathf.Deg2Rad);
+                        result.x = -bottom * Mathf.Tan(deg * Mathf.Deg2Rad);
                         result.y = bottom;
                         result.z = deg - 180;
                     }
