@@ -76,7 +76,7 @@ public class UIScrollRectControl : UnityEngine.MonoBehaviour, IEndDragHandler
 
                 return;
             }
-            else if ( this.mScrollRect.vertical && this.mBar.value <= mValue )
+            else if ( !this.mScrollRect.horizontal && this.mScrollRect.vertical && this.mBar.value <= mValue )
             {
                 this._dragEndCallBack.Invoke();
 
