@@ -105,9 +105,8 @@ public class UIVLayout : MonoBehaviour
                     childRect.anchorMax = childRect.anchorMin;
                     childRect.pivot = new Vector2(0.5f, 1f);
 
-                    // Centre anchor is already mid-width, so this adds half the width again and
-                    // offsets the child to the right.
-                    childRect.anchoredPosition = new Vector2(width / 2, -high);
+                    // Centre anchor is already mid-width, so no horizontal offset is needed.
+                    childRect.anchoredPosition = new Vector2(0f, -high);
                 }
 
                 high = high + childHigh;
