@@ -29,7 +29,7 @@ namespace UnityEngine.UI
         {
             get { return m_Group; }
             // Setting the group moves this tab out of its old group and into the new one.
-            set { m_Group = value; SetTabGroup(m_Group, true); }
+            set { SetTabGroup(value, true); }
 
         }
 
