@@ -113,8 +113,14 @@ internal class WiseDownload
                     }
                 }
             }
+            else if (length < 0)
+            {
+                fs.Close();
+                IsError = true;
+            }
             else if (DownloadByte > length)
             {
+                fs.Close();
                 if (File.Exists(this.savePath))
                 {
                     File.Delete(this.savePath);
