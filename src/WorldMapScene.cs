@@ -1048,7 +1048,7 @@ public class WorldMapScene : BattleScene
 	IEnumerator LoadGuildShips_Enum(List<PBMap.object_guildship> guildships)
 	{
 		MakeOutViewTime(_allGuildMapShips, (id) => {
-			var info = guildships.Find(p => { return id == p.@base.objectId || p.ownerName == MainCharacter.Instance.userInfo.userName; });
+			var info = guildships.Find(p => { return id == p.@base.objectId; });
 			return info != null;
 		});
 
