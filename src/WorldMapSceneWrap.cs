@@ -770,7 +770,7 @@ public class WorldMapSceneWrap
 			obj.CameraLookAt(arg0,arg1);
 			return 0;
 		}
-		else if (count == 3 && LuaScriptMgr.CheckTypes(L, 1, typeof(WorldMapScene), typeof(LuaInterface.LuaTable), typeof(bool)))
+		else if (count == 3 && LuaScriptMgr.CheckTypes(L, 1, typeof(WorldMapScene), typeof(LuaInterface.LuaTable), typeof(bool)) && !HasZField(L, 2))
 		{
 			WorldMapScene obj = (WorldMapScene)LuaScriptMgr.GetUnityObjectSelf(L, 1, "WorldMapScene");
 			Vector2 arg0 = LuaScriptMgr.GetVector2(L, 2);
@@ -791,6 +791,15 @@ public class WorldMapSceneWrap
 		// argument is neither a unit nor a table.
 		LuaDLL.luaL_error(L, "invalid arguments to method: WorldMapScene.CameraLookAt");
 		return 0;
+	}
+
+	static bool HasZField(IntPtr L, int pos)
+	{
+		if (LuaDLL.lua_type(L, pos) != LuaTypes.LUA_TTABLE) return false;
+		LuaDLL.lua_getfield(L, pos, "z");
+		bool hasZ = LuaDLL.lua_type(L, -1) != LuaTypes.LUA_TNIL;
+		LuaDLL.lua_pop(L, 1);
+		return hasZ;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]

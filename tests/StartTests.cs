@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using GalvaTra;
 using LocalServer;
+using LuaInterface;
 using UnityEngine;
 using Xunit;
 
@@ -49,6 +50,10 @@ public class StartTests : IDisposable
         Assert.True(GameHost.Until(20, () => map.MyShip.State == WorldMapShip.ActionState.Idle && map.MyShip.GridPos == target
             && server.Players.ById(map.MyShip.ThisID).Pos.x == target.x), "no arrival");
         Assert.Equal(map.MapData.WorldGrid_To_WorldPositionCenter(target), map.MyShip.transform.position);
+
+        // Lua's look-at with a world position (a Vector3, not a grid) moves the camera's look point there.
+        ((LuaFunction)LuaScriptMgr.Instance.CallLuaFunction("loadstring", "g_SceneManager.CurrentScene:CameraLookAt(Vector3.New(100, 0, 200), true)")[0]).Call();
+        Assert.True(Vector3.Distance(new Vector3(100, 0, 200), map.CameraLookPos) < 0.01f);
     }
 
     // Job: the tutorial's guided attack, as the game's Lua plays it with the guide on: on the guide map, the lookup

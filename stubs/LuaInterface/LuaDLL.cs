@@ -68,6 +68,7 @@ namespace LuaInterface
 		[DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] internal static extern int lua_getmetatable(IntPtr L, int index);
 		[DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] internal static extern int lua_setmetatable(IntPtr L, int index);
 		[DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] internal static extern void lua_setfield(IntPtr L, int index, string k);
+		[DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] internal static extern void lua_getfield(IntPtr L, int index, string k);
 		[DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] internal static extern int luaL_ref(IntPtr L, int t);
 		[DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] internal static extern void luaL_unref(IntPtr L, int t, int r);
 		[DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] internal static extern int luaL_newmetatable(IntPtr L, string tname);
