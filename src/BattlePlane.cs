@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using GalvaTra;
 using DG.Tweening;
 using System;
+using System.Globalization;
 using Table;
 using cs;
 
@@ -750,7 +751,7 @@ public class BattlePlane : DamageUnit,SkillSystem.ISkillSystem,
                 var vv = StringParser.ParseVector3(aaaa[1]);
                 IsDOTweenMove = true;
                 this.transform.DOMove(vv,
-                    Vector3.Distance(transform.position,vv) / Convert.ToSingle(aaaa[2])).SetEase(Ease.Linear).OnComplete(() =>
+                    Vector3.Distance(transform.position,vv) / Convert.ToSingle(aaaa[2], CultureInfo.InvariantCulture)).SetEase(Ease.Linear).OnComplete(() =>
                 {
                     IsDOTweenMove = false;
                     PlayAnimation("Attack", aniSpeed);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Security;
 using UnityEngine;
 using GalvaTra;
@@ -22,8 +23,8 @@ public class Region
 		// Expects exactly "start-end". A missing part throws, and a negative value cannot be
 		// written because '-' is the separator.
 		string[] strs = str.Split('-');
-		region.start = float.Parse(strs[0]);
-		region.end = float.Parse(strs[1]);
+		region.start = float.Parse(strs[0], CultureInfo.InvariantCulture);
+		region.end = float.Parse(strs[1], CultureInfo.InvariantCulture);
 
 		return region;
 	}

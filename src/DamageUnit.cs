@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 	public class DamageUnit : BattleUnit
@@ -708,7 +709,7 @@ using UnityEngine;
 							BufferEffectItem item = new BufferEffectItem();
 							item.attributeType = (BufferAttributeType)(int)Convert.ToUInt32(element[0]);
 							item.valueType = (BufferValueType)(int)Convert.ToUInt32(element[1]);
-							item.value = (int)Convert.ToSingle(values[i]);
+							item.value = (int)Convert.ToSingle(values[i], CultureInfo.InvariantCulture);
 							list.Add(item);
 						}
 					}
@@ -1523,7 +1524,7 @@ using UnityEngine;
 						string[] curRetraint = str.Split('-');
 						if (curRetraint.Length == 2)
 						{
-							info.Add(Convert.ToUInt32(curRetraint[0]), Convert.ToSingle(curRetraint[1]));
+							info.Add(Convert.ToUInt32(curRetraint[0]), Convert.ToSingle(curRetraint[1], CultureInfo.InvariantCulture));
 						}
 					}
 				}

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Security;
 using UnityEngine;
 using GalvaTra;
@@ -19,7 +20,7 @@ class LightingSetttings : MonoBehaviour
         string strVal = root.Attribute("ambientIntensity");
         if (strVal != null)
         {
-            ambientIntensity = float.Parse(strVal);
+            ambientIntensity = float.Parse(strVal, CultureInfo.InvariantCulture);
         }
 
         if (root.Attribute("skyBox") != null)
@@ -36,8 +37,8 @@ class LightingSetttings : MonoBehaviour
         {
             fog = true;
             fogColor = StringParser.ParseColor(root.Attribute("fogColor"));
-            fogStartDistance = float.Parse(root.Attribute("fogStartDistance"));
-            fogEndDistance = float.Parse(root.Attribute("fogEndDistance"));
+            fogStartDistance = float.Parse(root.Attribute("fogStartDistance"), CultureInfo.InvariantCulture);
+            fogEndDistance = float.Parse(root.Attribute("fogEndDistance"), CultureInfo.InvariantCulture);
         }
     }
 
