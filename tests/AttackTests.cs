@@ -71,7 +71,7 @@ public class AttackTests : IDisposable
     // Job: a fight from the lookup to its report through SceneRoot with the shipped content: the launched
     // planes hit the carrier's gun, the ships' guns fire back, the carrier sinks and the fight ends by
     // itself; fight_end_req carries the recorded events and losses (the report is what it sent back),
-    // and FightData.bytes holds them. Its camera holds the Shake clip (#16).
+    // and FightData.bytes holds them. Its camera holds the Shake clip.
     [Fact]
     public void FightEndsWithItsRecordedReport()
     {

@@ -49,7 +49,7 @@ public class HomeTests : IDisposable
         Assert.NotEqual(Vector3.zero, home.SceenPointToWater(sea));
     }
 
-    // Job (#16): SetNextScene(Home) brings Lua's afterSceneLoad("HomeScene") once, with g_ARDGPAHelper set
+    // Job: SetNextScene(Home) brings Lua's afterSceneLoad("HomeScene") once, with g_ARDGPAHelper set
     // after it; a second visit to Home, after another battle scene's level, shows the kept scene again (its
     // activation runs to the level-up check it asks Lua for) and does not bring afterSceneLoad again.
     [Fact]
