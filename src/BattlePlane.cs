@@ -510,7 +510,7 @@ public class BattlePlane : DamageUnit,SkillSystem.ISkillSystem,
 		Vector3 vecA = direction.normalized;
 		float disAimCur = Vector3.Distance(ltWousPt1, oriAimPt);
 		float angleCurAimTrue = Vector3.Angle(oriAimPt - oriWorldPt, ltWousPt1 - oriAimPt) - 90.0f;
-		Vector3 ltWousPtTrue = oriAimPt + disAimCur / (float)Mathf.Cos(angleCurAimTrue * Mathf.Deg2Rad) * vecA
+		Vector3 ltWousPtTrue = oriAimPt + disAimCur / Mathf.Cos(angleCurAimTrue * Mathf.Deg2Rad) * vecA
 								+ Mathf.Tan(angleCurAimTrue * Mathf.Deg2Rad) * disAimCur * (ltWousPt1 - oriAimPt).normalized;
 
 

@@ -155,14 +155,13 @@ public class SuperText : Text, IPointerUpHandler, IPointerDownHandler
     /// <param name="mesh">Mesh.</param>
     protected override void OnPopulateMesh(Mesh mesh)
     {
-        VertexHelper vh;
         // Rebuilding the output here makes a newly pressed link show its click colour in this
         // mesh.
         if (string.IsNullOrEmpty(m_orignText))
             m_orignText = m_Text;
         m_Text = GetOutputText();
         base.OnPopulateMesh(mesh);
-        vh = new VertexHelper(mesh);
+        var vh = new VertexHelper(mesh);
         //改变顶点位置
         UIVertex dummy = new UIVertex();
         for (var i = 0; i < m_ImagesVertexIndex.Count; i++)
