@@ -318,12 +318,12 @@ public class BattlePlane : DamageUnit,SkillSystem.ISkillSystem,
         // 不可避免的长度点 然后不可避免的俩点会形成一个圆弧
         float deadLength = 0;
 
-        float nieceTraplle = Vector3.Distance(posComeFrom, posAimTo);
-        float resTraplle = Vector3.Angle(posAimTo - posComeFrom, v - posComeFrom);
+        float baseLength = Vector3.Distance(posComeFrom, posAimTo);
+        float planeAngle = Vector3.Angle(posAimTo - posComeFrom, v - posComeFrom);
 
         // Perpendicular distance from the plane to the come-from to aim-to line: the base length
         // times the sine of the angle between them.
-        float ra = Mathf.Sin(resTraplle * Mathf.Deg2Rad) * nieceTraplle;
+        float ra = Mathf.Sin(planeAngle * Mathf.Deg2Rad) * baseLength;
 
         float W1 = Mathf.Sin(Mathf.Deg2Rad * angle);
 
@@ -341,24 +341,24 @@ public class BattlePlane : DamageUnit,SkillSystem.ISkillSystem,
 
         float A = W + Vector3.Distance(forwardDir, posAimTo);
 
-        // Law of cosines: the side A1 comes from nieceTraplle, W and the angle between them. A2
+        // Law of cosines: the side A1 comes from baseLength, W and the angle between them. A2
         // adds A1 to the plane's distance when the plane sits outside the turn angle and subtracts
         // it when inside.
-        if (resTraplle > angle)
+        if (planeAngle > angle)
         {
             A1 = Mathf.Sqrt(
-                    Mathf.Pow(nieceTraplle, 2) + 
+                    Mathf.Pow(baseLength, 2) + 
                     Mathf.Pow(W, 2) -
-                    2 * nieceTraplle * W * Mathf.Cos(Mathf.Deg2Rad * (resTraplle - angle))
+                    2 * baseLength * W * Mathf.Cos(Mathf.Deg2Rad * (planeAngle - angle))
                 );
             A2 = resDis + A1;
         }
         else
         {
             A1 = Mathf.Sqrt(
-                            Mathf.Pow(nieceTraplle, 2) +
+                            Mathf.Pow(baseLength, 2) +
                             Mathf.Pow(W, 2) -
-                            2 * nieceTraplle * W * Mathf.Cos(Mathf.Deg2Rad * (angle - resTraplle))
+                            2 * baseLength * W * Mathf.Cos(Mathf.Deg2Rad * (angle - planeAngle))
                         );
             A2 = resDis - A1;
         }
@@ -502,23 +502,23 @@ public class BattlePlane : DamageUnit,SkillSystem.ISkillSystem,
 		_xCurve = new AnimationCurve();
 		_yCurve = new AnimationCurve();
 		_zCurve = new AnimationCurve();
-		Vector3 ltWousPt1 = Vector3.zero;
+		Vector3 curPt = Vector3.zero;
 		// _attackParent is set only by DeattachParent. Calling this first hits a null reference.
 		Vector3 oriAimPt = _attackParent.InverseTransformPoint(aimPt);
 		Vector3 oriWorldPt = _attackParent.InverseTransformPoint(worldPt);
 		Vector3 direction = oriAimPt - oriWorldPt;            //攻击单元指飞机的矢量
 		Vector3 vecA = direction.normalized;
-		float disAimCur = Vector3.Distance(ltWousPt1, oriAimPt);
-		float angleCurAimTrue = Vector3.Angle(oriAimPt - oriWorldPt, ltWousPt1 - oriAimPt) - 90.0f;
-		Vector3 ltWousPtTrue = oriAimPt + disAimCur / Mathf.Cos(angleCurAimTrue * Mathf.Deg2Rad) * vecA
-								+ Mathf.Tan(angleCurAimTrue * Mathf.Deg2Rad) * disAimCur * (ltWousPt1 - oriAimPt).normalized;
+		float disAimCur = Vector3.Distance(curPt, oriAimPt);
+		float angleCurAimTrue = Vector3.Angle(oriAimPt - oriWorldPt, curPt - oriAimPt) - 90.0f;
+		Vector3 cornerPt = oriAimPt + disAimCur / Mathf.Cos(angleCurAimTrue * Mathf.Deg2Rad) * vecA
+								+ Mathf.Tan(angleCurAimTrue * Mathf.Deg2Rad) * disAimCur * (curPt - oriAimPt).normalized;
 
 
-		var p1 = (oriAimPt + ltWousPt1) * 0.5f;
+		var p1 = (oriAimPt + curPt) * 0.5f;
 
-		var v3 = p1 - ltWousPtTrue;
+		var v3 = p1 - cornerPt;
 		var p2new = oriAimPt - v3;
-		var p3new = ltWousPt1 - v3;
+		var p3new = curPt - v3;
 
 		// The average of rush_speed and half of it is used as the pace. For example, rush_speed 20
 		// and distance 30 give a time of 3.
@@ -742,16 +742,16 @@ public class BattlePlane : DamageUnit,SkillSystem.ISkillSystem,
         else if(eventName.StartsWith("SteerEnd"))
         {
             NormalizeTransform();
-            string[] aaaa = eventName.Split(':');
+            string[] parts = eventName.Split(':');
             float aniSpeed = base_data.attack_anim_speed;
             // A middle part of "0" means there is no straight leg after the arc, so Attack plays
             // at once.
-            if(aaaa.Length == 3 && aaaa[1] != "0")
+            if(parts.Length == 3 && parts[1] != "0")
             {
-                var vv = StringParser.ParseVector3(aaaa[1]);
+                var vv = StringParser.ParseVector3(parts[1]);
                 IsDOTweenMove = true;
                 this.transform.DOMove(vv,
-                    Vector3.Distance(transform.position,vv) / Convert.ToSingle(aaaa[2], CultureInfo.InvariantCulture)).SetEase(Ease.Linear).OnComplete(() =>
+                    Vector3.Distance(transform.position,vv) / Convert.ToSingle(parts[2], CultureInfo.InvariantCulture)).SetEase(Ease.Linear).OnComplete(() =>
                 {
                     IsDOTweenMove = false;
                     PlayAnimation("Attack", aniSpeed);
