@@ -1175,8 +1175,8 @@ public class AttackScene : BattleEventScene
         {
             Vector3 lpos = new Vector3(ConstTable.GridHalfPixelWidth, 0, 0);
             Vector3 rpos = new Vector3(-ConstTable.GridHalfPixelWidth, 0, 0);
-            Vector3 updos = new Vector3(0, 0, ConstTable.GridHalfPixelHeight);
-            up_dis = Vector3.Distance(pos, updos);
+            Vector3 upPos = new Vector3(0, 0, ConstTable.GridHalfPixelHeight);
+            up_dis = Vector3.Distance(pos, upPos);
             left_dis = Vector3.Distance(pos, lpos);
             right_dis = Vector3.Distance(pos, rpos);
             float min = Mathf.Min(up_dis,Mathf.Min(left_dis, right_dis));

@@ -21,7 +21,7 @@ public class DownloadService : UnityAllSceneSingleton<DownloadService>
     public AbVersion appAbVersion = new AbVersion();
     public AbVersion serverAbVersion = new AbVersion();
     public Dictionary<string, AbFileVersionData> downloadList = new Dictionary<string, AbFileVersionData>();
-    private string[] calcM55List = new string[] { "data.xab", "scripts.xab" };
+    private string[] calcMD5List = new string[] { "data.xab", "scripts.xab" };
     public Dictionary<string, AbFileVersionData> appAbFileList
     {
         get
@@ -96,9 +96,9 @@ public class DownloadService : UnityAllSceneSingleton<DownloadService>
         if (File.Exists(versionFile))
         {
             localAbVersion = new AbVersion(versionFile);
-            for (int i = 0; i < calcM55List.Length; i++)
+            for (int i = 0; i < calcMD5List.Length; i++)
             {
-                localAbVersion.ReCalcMD5(calcM55List[i]);
+                localAbVersion.ReCalcMD5(calcMD5List[i]);
             }
         }
         yield return null;

@@ -831,7 +831,7 @@ public class GameManager : UnityAllSceneSingleton<GameManager>
 
     public void ReInitAfter()
     {
-        StartCoroutine(_AAA());
+        StartCoroutine(ReInitAfterDelay());
     }
 
 	public void SetEasyTouchAutoUpdateUI(int value)
@@ -841,7 +841,7 @@ public class GameManager : UnityAllSceneSingleton<GameManager>
 	}
 
 
-    IEnumerator _AAA()
+    IEnumerator ReInitAfterDelay()
     {
         yield return new WaitForSeconds(0.1f);
 

@@ -45,11 +45,11 @@ public class WorkShip : BattleShip
             int num = temp.childCount;
             for (int i = 0; i < num; i++ )
             {
-                Transform Ass = temp.GetChild(i);
+                Transform accessory = temp.GetChild(i);
 
                 // Each accessory child gets its own carry model. The animator index matches the
                 // child index, so it must line up with the landing point at the same index.
-                GameObject obj = GalvaTra.UnityAllSceneSingleton<ResourcesManager>.Instance.GetGameObject(Ass.gameObject, 
+                GameObject obj = GalvaTra.UnityAllSceneSingleton<ResourcesManager>.Instance.GetGameObject(accessory.gameObject, 
                     string.Format("Prefabs/3D/ship/{0}.prefab", BaseData.special_data_1));
                 _carryAnims.Add(obj.GetComponent<Animator>());
                 UnitAnimation UnitAnim = obj.AddComponent<UnitAnimation>();
