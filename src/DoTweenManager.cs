@@ -52,7 +52,6 @@ public class DoTweenManager : UnityAllSceneSingleton<DoTweenManager>
         // degrees just before each of the first three legs ends. time must exceed 0.01 so the snap
         // offsets stay positive.
         Transform myTransform = iconObj.transform;
-        Transform film_goldTra = icon2Obj.transform;
         Sequence seq = DOTween.Sequence();
         Vector3 temp = myTransform.localPosition;
 
