@@ -187,14 +187,7 @@ namespace GalvaTra
                         // as a connect failure.
                         IPHostEntry hostEntry = Dns.GetHostEntry(hostName);
                         IPAddress[] addresses = hostEntry.AddressList;
-                        ipAddress = null;
-                        for (int i = addresses.Length - 1; i >= 0 && ipAddress == null; i--)
-                        {
-                            if (addresses[i].AddressFamily == AddressFamily.InterNetwork)
-                            {
-                                ipAddress = addresses[i];
-                            }
-                        }
+                        ipAddress = Array.FindLast(addresses, a => a.AddressFamily == AddressFamily.InterNetwork);
                         if (ipAddress == null)
                         {
                             throw new SocketException((int)SocketError.HostNotFound);
