@@ -2095,7 +2095,7 @@ public class BattleEventScene : BattleScene, AnimationEventHandler
             }
         }
         //用完之后清空
-        battleplanes.Clear();
+        battleShips.Clear();
     }
 
     //清空展示区

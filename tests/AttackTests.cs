@@ -71,7 +71,8 @@ public class AttackTests : IDisposable
     // Job: a fight from the lookup to its report through SceneRoot with the shipped content: the launched
     // planes hit the carrier's gun, the ships' guns fire back, the carrier sinks and the fight ends by
     // itself; fight_end_req carries the recorded events and losses (the report is what it sent back),
-    // and FightData.bytes holds them. Its camera holds the Shake clip.
+    // and FightData.bytes holds them; the result screen shows a ship and then a plane of the fight. Its
+    // camera holds the Shake clip.
     [Fact]
     public void FightEndsWithItsRecordedReport()
     {
@@ -88,6 +89,19 @@ public class AttackTests : IDisposable
             saved = ProtoBuf.Serializer.Deserialize<PBFight.replay_info>(fs);
         Assert.Equal(report.body.events.Count, saved.body.events.Count);
         Assert.Equal(report.header.frame_count, saved.header.frame_count);
+
+        // The result screen (its camera's nodes, as the game's Lua loads them) shows the sunk carrier, then
+        // one of the fight's planes.
+        Transform result = new GameObject("AttResultCamera").transform, shown = new GameObject("RenderTexture").transform;
+        Transform ui = new GameObject("UI").transform;
+        shown.SetParent(result);
+        ui.SetParent(result);
+        new GameObject("RawImage").AddComponent<UnityEngine.UI.RawImage>().transform.SetParent(ui);
+        AttackScene attack = (AttackScene)SceneManager.Instance.CurrentScene;
+        attack.ShowShipByUuid(report.result.defencer_loss.ships[0]);
+        Assert.NotNull(shown.GetComponentInChildren<BattleShip>());
+        attack.ShowPlaneById(1);
+        Assert.NotNull(shown.GetComponentInChildren<BattlePlane>());
     }
 
     // Job: the fight's report plays back in Replay event by event to its end: the recorded hits leave the
