@@ -33,8 +33,6 @@ public class CombineChildrenUtility : MonoBehaviour {
 		{
 			return ;
 		}
-		// Only filled up to the first material that differs from the one before it; later slots
-		// stay null.
 		Material[] materials = new Material[meshRenderers.Length];
 		
 		bool hasDifferent=false;
@@ -43,7 +41,6 @@ public class CombineChildrenUtility : MonoBehaviour {
 			materials[i]=meshRenderers[i].sharedMaterial;
 			if(i>=1&&materials[i-1]!=materials[i]){
 				hasDifferent=true;
-				break;
 			}
 		}
 		
