@@ -40,9 +40,8 @@ public class ProgressBar : UIBehaviour
                 DOTween.To(()=>_aniValue,x=>_aniValue = x,value,aniTime).OnComplete(()=>aniComplete());
             };
             StopCoroutine(UpdateImage());
-            // The coroutine reads AniFrontImage, so it must be assigned before Value is set. It
-            // raises that fill until it reaches the front fill, so a falling value leaves it as it
-            // was.
+            // The coroutine raises AniFrontImage's fill, if one is assigned, until it reaches the
+            // front fill, so a falling value leaves it as it was.
             StartCoroutine(UpdateImage());
         }
     }
@@ -145,7 +144,7 @@ public class ProgressBar : UIBehaviour
 
     //图片更新
     IEnumerator UpdateImage() {
-        while (_aniFrontImg.fillAmount < _frontImg.fillAmount)
+        while (_aniFrontImg != null && _aniFrontImg.fillAmount < _frontImg.fillAmount)
         {
             _aniFrontImg.fillAmount =  _value / _maxValue;
             yield return null;
